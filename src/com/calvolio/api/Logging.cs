@@ -1,0 +1,730 @@
+using System.Threading;
+using ikvm.@internal;
+using java.lang;
+using java.text;
+using java.util.logging;
+
+namespace com.calvolio.api
+{
+	public class Logging : Object
+	{
+		public class ValidationMessageHandler : Handler
+		{
+			internal class MessageRecord : Object, Comparable, System.IComparable
+			{
+				internal long mMillis;
+
+				internal string mMsg;
+
+				internal MessageRecord(long millis, string msg)
+				{
+					mMillis = millis;
+					mMsg = msg;
+				}
+
+				/// <summary>
+				/// Sorts by time, then by message text. A null message sorts after any non-null
+				/// one, and two nulls are equal.
+				/// </summary>
+				public virtual int compareTo(MessageRecord rhs)
+				{
+					if (mMillis < rhs.mMillis)
+					{
+						return -1;
+					}
+					if (mMillis > rhs.mMillis)
+					{
+						return 1;
+					}
+					if (mMsg != null)
+					{
+						if (rhs.mMsg == null)
+						{
+							return -1;
+						}
+						return String.instancehelper_compareTo(mMsg, rhs.mMsg);
+					}
+					if (rhs.mMsg == null)
+					{
+						return 0;
+					}
+					return 1;
+				}
+
+				public virtual int compareTo(object rhs)
+				{
+					return compareTo((MessageRecord)rhs);
+				}
+
+				int System.IComparable.CompareTo(object obj)
+				{
+					return compareTo(obj);
+				}
+			}
+
+			private java.util.List mLog;
+
+			public ValidationMessageHandler()
+			{
+				mLog = new java.util.ArrayList();
+				// Only WARN and more severe records are collected. enableDataValidationLogging
+				// also sets the validation logger itself to WARN.
+				setLevel(Logging.WARN);
+				setFormatter(new ValidationMessageFormatter());
+			}
+
+			public virtual string getMessages()
+			{
+				if (mLog == null)
+				{
+					return null;
+				}
+				java.lang.StringBuilder stringBuilder = new java.lang.StringBuilder();
+				java.util.Iterator iterator = mLog.iterator();
+				while (iterator.hasNext())
+				{
+					MessageRecord val = (MessageRecord)iterator.next();
+					stringBuilder.append(val.mMsg);
+				}
+				// Reading empties the log, so each message is returned only once. After close this
+				// returns null.
+				flush();
+				return stringBuilder.toString();
+			}
+
+			public override void flush()
+			{
+				mLog.clear();
+			}
+
+			public override void close()
+			{
+				mLog = null;
+			}
+
+			public override void publish(LogRecord record)
+			{
+				if (mLog == null || record == null || !isLoggable(record))
+				{
+					return;
+				}
+				// The text is stored already formatted. With ValidationMessageFormatter each entry
+				// ends in "\n", so getMessages yields one message per line.
+				mLog.add(new MessageRecord(record.getMillis(), getFormatter().format(record)));
+			}
+
+			public virtual void clearBefore(long millisAgo)
+			{
+				if (mLog != null && mLog.size() > 0)
+				{
+					// Entries stamped before now minus millisAgo are dropped. For example, at now
+					// = 100000 and millisAgo = 5000 the cutoff is 95000, so an entry at 94999 goes
+					// and one at 95000 stays.
+					long num = java.lang.System.currentTimeMillis() - millisAgo;
+					// Walking backwards keeps the indices not yet visited valid after a removal.
+					for (int num2 = mLog.size() - 1; num2 >= 0; num2--)
+					{
+						MessageRecord messageRecord = (MessageRecord)mLog.get(num2);
+						if (messageRecord.mMillis < num)
+						{
+							mLog.remove(num2);
+						}
+					}
+				}
+			}
+		}
+
+		public class SimpleFormatter : Formatter
+		{
+			private const string DEFAULT_DATE_FORMAT = "yyyy-MM-dd HH:mm:ss.SSS";
+
+			private SimpleDateFormat sdf;
+
+			private bool includeDate = true;
+
+			private bool includeLevel = true;
+
+			public SimpleFormatter(string formatString)
+			{
+				// A null pattern falls back to DEFAULT_DATE_FORMAT.
+				sdf = new SimpleDateFormat((formatString == null) ? DEFAULT_DATE_FORMAT : formatString);
+			}
+
+			public SimpleFormatter()
+				: this((string)null)
+			{
+			}
+
+			public override string format(LogRecord record)
+			{
+				if (record == null)
+				{
+					return null;
+				}
+				Level level = record.getLevel();
+				string sourceClassName = record.getSourceClassName();
+				string sourceMethodName = record.getSourceMethodName();
+				java.lang.StringBuilder stringBuilder = new java.lang.StringBuilder();
+				if (includeDate)
+				{
+					stringBuilder.append(sdf.format(new java.util.Date(record.getMillis()))).append(" ");
+				}
+				if (includeLevel)
+				{
+					// Custom levels print their one-letter short name, for example "W". Standard
+					// levels print their full name. A line looks like "<date> W/some.Class.method:
+					// text".
+					stringBuilder.append((!(level is CustomLevel)) ? level.getName() : ((CustomLevel)level).shortName());
+				}
+				// When the source class is this Logging class, the location tells nothing, so the
+				// class and method part is left out.
+				if (!String.instancehelper_equals(sourceClassName, className))
+				{
+					if (includeLevel)
+					{
+						stringBuilder.append("/");
+					}
+					stringBuilder.append(sourceClassName);
+					if (sourceMethodName != null && !String.instancehelper_isEmpty(sourceMethodName))
+					{
+						stringBuilder.append(".").append(sourceMethodName);
+					}
+				}
+				stringBuilder.append(": ").append(formatMessage(record)).append("\n");
+				return stringBuilder.toString();
+			}
+
+			public virtual void setIncludeDate(bool includeDate)
+			{
+				this.includeDate = includeDate;
+			}
+
+			public virtual void setIncludeLevel(bool includeLevel)
+			{
+				this.includeLevel = includeLevel;
+			}
+		}
+
+		public class ValidationMessageFormatter : Formatter
+		{
+			public ValidationMessageFormatter()
+			{
+			}
+
+			public override string format(LogRecord record)
+			{
+				if (record == null)
+				{
+					return null;
+				}
+				return new java.lang.StringBuilder().append(formatMessage(record)).append("\n").toString();
+			}
+		}
+
+		public class CustomLevel : Level
+		{
+			private string mShortName;
+
+			public CustomLevel(string name, string shortName, int level)
+				: base(name, level)
+			{
+				mShortName = shortName;
+			}
+
+			public virtual string shortName()
+			{
+				return mShortName;
+			}
+		}
+
+		public static string ROOT;
+
+		public static string NET;
+
+		public static string OAUTH;
+
+		public static string TIMING;
+
+		public static string VALIDATION;
+
+		private static java.util.Map sLoggerShortNames;
+
+		public static Level ALL;
+
+		public static Level OFF;
+
+		public static Level TRACE;
+
+		public static Level VERBOSE;
+
+		public static Level DEBUG;
+
+		public static Level CONFIG;
+
+		public static Level INFO;
+
+		public static Level WARN;
+
+		public static Level ERROR;
+
+		private static string className;
+
+		private static Logger API_LOGGER;
+
+		private static Logger[] ALL_LOGGERS;
+
+		private static Logger NULL_LOGGER;
+
+		private const bool DEFAULT_ENABLE_API_LOGGING = false;
+
+		private static Level sLastInitialLoggingLevel;
+
+		private static bool sDontOverrideFormatter;
+
+		private static string sLogDateFormatString;
+
+		private static Handler mValidationHandler;
+
+		private static java.util.Map sLoggerMap;
+
+		static Logging()
+		{
+			// Child names extend ROOT with dotted suffixes so that java.util.logging places them
+			// under the root logger.
+			ROOT = ClassLiteral<Logging>.Value.getPackage().getName();
+			NET = new java.lang.StringBuilder().append(ROOT).append(".net").toString();
+			OAUTH = new java.lang.StringBuilder().append(NET).append(".oauth").toString();
+			TIMING = new java.lang.StringBuilder().append(ROOT).append(".timing").toString();
+			VALIDATION = new java.lang.StringBuilder().append(ROOT).append(".validation").toString();
+			sLoggerShortNames = new java.util.HashMap();
+			ALL = Level.ALL;
+			OFF = Level.OFF;
+			// Each custom level reuses the numeric value of a standard level, so the two rank the
+			// same when levels are compared.
+			TRACE = new CustomLevel("Trace", "T", Level.FINEST.intValue());
+			VERBOSE = new CustomLevel("Verbose", "V", Level.FINER.intValue());
+			DEBUG = new CustomLevel("Debug", "D", Level.FINE.intValue());
+			CONFIG = new CustomLevel("Config", "C", Level.CONFIG.intValue());
+			INFO = new CustomLevel("Info", "I", Level.INFO.intValue());
+			WARN = new CustomLevel("Warn", "W", Level.WARNING.intValue());
+			ERROR = new CustomLevel("Error", "E", Level.SEVERE.intValue());
+			className = ClassLiteral<Logging>.Value.getName();
+			API_LOGGER = null;
+			ALL_LOGGERS = null;
+			NULL_LOGGER = null;
+			sLastInitialLoggingLevel = Level.ALL;
+			sDontOverrideFormatter = false;
+			sLogDateFormatString = null;
+			mValidationHandler = null;
+			sLoggerMap = new java.util.HashMap();
+			// This logger has level OFF and no parent handlers, so calls routed to it while
+			// disabled are dropped.
+			NULL_LOGGER = Logger.getLogger(new java.lang.StringBuilder().append(ROOT).append(".DEVNULL").toString());
+			NULL_LOGGER.setUseParentHandlers(false);
+			NULL_LOGGER.setLevel(Level.OFF);
+		}
+
+		public static void logMessage(string loggerName, string sourceClass, string sourceMethod, Level level, string msg, params string[] @params)
+		{
+			logMessage(getLogger(loggerName), sourceClass, sourceMethod, level, msg, @params);
+		}
+
+		public static void logMessage(string loggerName, Level level, string msg, params string[] @params)
+		{
+			logMessage(getLogger(loggerName), level, msg, @params);
+		}
+
+		public static void logMessage(string loggerName, string sourceClass, string sourceMethod, Level level, string msg, System.Exception thrown)
+		{
+			logMessage(getLogger(loggerName), sourceClass, sourceMethod, level, msg, thrown);
+		}
+
+		private static bool isDisabled()
+		{
+			// Logging counts as enabled exactly while sLoggerMap holds entries. createLogger fills
+			// it, and disableLogging clears it.
+			return sLoggerMap.size() == 0;
+		}
+
+		private static void failOnDisabled(string msgIfDisabled)
+		{
+			if (isDisabled())
+			{
+				string s = msgIfDisabled;
+				throw new IllegalStateException(s);
+			}
+		}
+
+		public static Logger getLogger(string loggerName)
+		{
+			// While disabled, any name, even an unknown one, gets the silent logger instead of an
+			// exception.
+			if (isDisabled())
+			{
+				return NULL_LOGGER;
+			}
+			object obj = sLoggerMap.get(loggerName);
+			Logger logger = ((obj is Logger) ? ((Logger)obj) : null);
+			if (logger == null)
+			{
+				string s = new java.lang.StringBuilder().append("Invalid logger name: ").append(loggerName).toString();
+				throw new IllegalArgumentException(s);
+			}
+			return logger;
+		}
+
+		public static void addHandlerToLogger(string loggerName, Handler handler, Formatter formatter)
+		{
+			failOnDisabled("Must enable logging before adding handlers.");
+			if (handler == null)
+			{
+				string s = "Invalid Handler: can't be null.";
+				throw new IllegalArgumentException(s);
+			}
+			Logger logger = getLogger(loggerName);
+			if (formatter != null)
+			{
+				handler.setFormatter(formatter);
+			}
+			else if (handler.getFormatter() == null || (!(handler.getFormatter() is ValidationMessageFormatter) && !sDontOverrideFormatter))
+			{
+				handler.setFormatter(new SimpleFormatter(sLogDateFormatString));
+			}
+			logger.addHandler(handler);
+		}
+
+		public static void enableLogging(Level initialLevel)
+		{
+			Class clazz = ClassLiteral<Logging>.Value;
+			// Monitor is reentrant, so the public enable and disable methods can call one another
+			// while holding this lock.
+			Monitor.Enter(clazz);
+			try
+			{
+				sLastInitialLoggingLevel = initialLevel;
+				if (isDisabled())
+				{
+					// Only the root logger stops records from reaching handlers above it. Its
+					// level is applied only on the first enable; later calls just remember the
+					// level.
+					API_LOGGER = createLogger(ROOT, false, sLastInitialLoggingLevel);
+					Logger logger = createChildLogger(VALIDATION);
+					Logger logger2 = createChildLogger(TIMING);
+					Logger logger3 = createChildLogger(NET);
+					Logger logger4 = createChildLogger(OAUTH);
+					ALL_LOGGERS = new Logger[5] { API_LOGGER, logger, logger2, logger3, logger4 };
+				}
+			}
+			finally
+			{
+				Monitor.Exit(clazz);
+			}
+		}
+
+		public static void addHandlerToLogger(string loggerName, Handler handler)
+		{
+			addHandlerToLogger(loggerName, handler, null);
+		}
+
+		public static void setLevelForLogger(string loggerName, Level newLevel)
+		{
+			failOnDisabled("Must enable logging before setting logging levels.");
+			Logger logger = getLogger(loggerName);
+			logger.setLevel(newLevel);
+		}
+
+		public static void removeHandlerFromLogger(string loggerName, Handler handler)
+		{
+			failOnDisabled("Must enable logging before adding or removing handlers.");
+			if (handler == null)
+			{
+				return;
+			}
+			Logger logger = getLogger(loggerName);
+			logger.removeHandler(handler);
+		}
+
+		public static void enableLogging(Level level, Handler handler)
+		{
+			Class clazz = ClassLiteral<Logging>.Value;
+			Monitor.Enter(clazz);
+			try
+			{
+				enableLogging(level);
+				// The handler must not be null. It gets the same level as the loggers.
+				handler.setLevel(level);
+				addHandlerToLogger(ROOT, handler);
+			}
+			finally
+			{
+				Monitor.Exit(clazz);
+			}
+		}
+
+		private static Logger createLogger(string name, bool useParentHandlers, Level level)
+		{
+			Logger logger = Logger.getLogger(name);
+			logger.setUseParentHandlers(useParentHandlers);
+			logger.setLevel(level);
+			sLoggerMap.put(name, logger);
+			return logger;
+		}
+
+		private static Logger createChildLogger(string name)
+		{
+			// Children get no level of their own and keep parent handlers, so they follow the root
+			// level and also write to the root's handlers. OAUTH sits under NET, so its parent is
+			// the NET logger.
+			return createLogger(name, true, null);
+		}
+
+		public static void disableDataValidationLogging()
+		{
+			Class clazz = ClassLiteral<Logging>.Value;
+			Monitor.Enter(clazz);
+			try
+			{
+				if (!isDisabled())
+				{
+					// With no validation handler set, the removal does nothing.
+					removeHandlerFromLogger(VALIDATION, mValidationHandler);
+					mValidationHandler = null;
+				}
+			}
+			finally
+			{
+				Monitor.Exit(clazz);
+			}
+		}
+
+		public static bool isLoggable(Logger logger, Level level)
+		{
+			return logger.isLoggable(level);
+		}
+
+		public static void logMessage(Logger logger, Level level, string msg, System.Exception thrown)
+		{
+			if (logger != null)
+			{
+				logger.log(level, msg, thrown);
+			}
+		}
+
+		public static void logMessage(Logger logger, Level level, string msg, params string[] @params)
+		{
+			if (logger != null)
+			{
+				logger.log(level, msg, (object[])@params);
+			}
+		}
+
+		public static void logMessage(Logger logger, string sourceClass, string sourceMethod, Level level, string msg, System.Exception thrown)
+		{
+			if (logger != null)
+			{
+				logger.logp(level, sourceClass, sourceMethod, msg, thrown);
+			}
+		}
+
+		public static void logMessage(Logger logger, string sourceClass, string sourceMethod, Level level, string msg, params string[] @params)
+		{
+			if (logger != null)
+			{
+				logger.logp(level, sourceClass, sourceMethod, msg, (object[])@params);
+			}
+		}
+
+		public static string loggerShortName(string loggerName)
+		{
+			if (loggerName == null)
+			{
+				return "";
+			}
+			object obj = sLoggerShortNames.get(loggerName);
+			string text = (string)((obj is string) ? obj : null);
+			if (text == null)
+			{
+				if (String.instancehelper_startsWith(loggerName, ROOT + "."))
+				{
+					text = String.instancehelper_substring(loggerName, String.instancehelper_length(ROOT) + 1);
+				}
+				else
+				{
+					text = loggerName;
+				}
+				// Names under ROOT lose the prefix: ROOT + ".net.oauth" becomes "net.oauth". Other
+				// names are kept whole. Each result is cached per name.
+				sLoggerShortNames.put(loggerName, text);
+			}
+			return text;
+		}
+
+		private Logging()
+		{
+		}
+
+		public static void setLevel(Level newLevel)
+		{
+			failOnDisabled("Must enable logging before setting logging level.");
+			Logger[] array = ALL_LOGGERS;
+			int num = array.Length;
+			for (int i = 0; i < num; i++)
+			{
+				Logger logger = array[i];
+				if (Object.instancehelper_equals(logger, API_LOGGER))
+				{
+					logger.setLevel(newLevel);
+				}
+				else
+				{
+					// A null level makes each child logger inherit the root logger's effective
+					// level, so one call here governs all five loggers.
+					logger.setLevel(null);
+				}
+			}
+		}
+
+		public static void setFilterForLogger(string loggerName, Filter newFilter)
+		{
+			failOnDisabled("Must enable logging before setting logging filters.");
+			Logger logger = getLogger(loggerName);
+			logger.setFilter(newFilter);
+		}
+
+		public static void setLogDateFormatString(string formatString)
+		{
+			sLogDateFormatString = formatString;
+		}
+
+		public static void setLoggerCanOverrideFormatting(bool canOverrideFormatting)
+		{
+			sDontOverrideFormatter = !canOverrideFormatting;
+		}
+
+		public static void enableDataValidationLogging()
+		{
+			Class clazz = ClassLiteral<Logging>.Value;
+			Monitor.Enter(clazz);
+			try
+			{
+				if (isDisabled())
+				{
+					// The root starts at OFF, but the line below lets the validation logger pass
+					// WARN and above. Those records still reach any root handlers, subject only to
+					// the handlers' own levels.
+					enableLogging(Level.OFF);
+				}
+				if (mValidationHandler == null)
+				{
+					mValidationHandler = new ValidationMessageHandler();
+					addHandlerToLogger(VALIDATION, mValidationHandler);
+					setLevelForLogger(VALIDATION, WARN);
+				}
+				else
+				{
+					// Re-enabling keeps the handler but drops the messages collected so far.
+					mValidationHandler.flush();
+				}
+			}
+			finally
+			{
+				Monitor.Exit(clazz);
+			}
+		}
+
+		public static string getValidationErrors()
+		{
+			if (mValidationHandler != null)
+			{
+				// Only a ValidationMessageHandler is ever stored here, so the cast holds.
+				return ((ValidationMessageHandler)mValidationHandler).getMessages();
+			}
+			return null;
+		}
+
+		public static void clearValidationErrors()
+		{
+			if (mValidationHandler != null)
+			{
+				((ValidationMessageHandler)mValidationHandler).flush();
+			}
+		}
+
+		public static void enableVerboseLoggingToConsole()
+		{
+			Class clazz = ClassLiteral<Logging>.Value;
+			Monitor.Enter(clazz);
+			try
+			{
+				ConsoleHandler consoleHandler = new ConsoleHandler();
+				consoleHandler.setLevel(Level.ALL);
+				enableLogging(Level.ALL, consoleHandler);
+			}
+			finally
+			{
+				Monitor.Exit(clazz);
+			}
+		}
+
+		public static void enableLogging(Handler handler)
+		{
+			Class clazz = ClassLiteral<Logging>.Value;
+			Monitor.Enter(clazz);
+			try
+			{
+				enableLogging(sLastInitialLoggingLevel, handler);
+			}
+			finally
+			{
+				Monitor.Exit(clazz);
+			}
+		}
+
+		public static void enableLogging()
+		{
+			Class clazz = ClassLiteral<Logging>.Value;
+			Monitor.Enter(clazz);
+			try
+			{
+				enableLogging(sLastInitialLoggingLevel);
+			}
+			finally
+			{
+				Monitor.Exit(clazz);
+			}
+		}
+
+		public static void disableLogging()
+		{
+			Class clazz = ClassLiteral<Logging>.Value;
+			Monitor.Enter(clazz);
+			try
+			{
+				if (!isDisabled())
+				{
+					// This must run while the map is still filled, because removeHandlerFromLogger
+					// fails once logging counts as disabled.
+					disableDataValidationLogging();
+					// Clearing the map is what switches logging off. After this, getLogger returns
+					// NULL_LOGGER for every name.
+					sLoggerMap.clear();
+					ALL_LOGGERS = null;
+				}
+			}
+			finally
+			{
+				Monitor.Exit(clazz);
+			}
+		}
+
+		public static bool isLoggable(string loggerName, Level level)
+		{
+			return isLoggable(getLogger(loggerName), level);
+		}
+
+		public static void logMessage(string loggerName, Level level, string msg, System.Exception thrown)
+		{
+			logMessage(getLogger(loggerName), level, msg, thrown);
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using IKVM.Attributes;
+using System.Runtime.CompilerServices;
+
+namespace org.scribe.services
+{
+	/// <summary>
+	/// Signs a base string with the given secrets; getSignatureMethod names the algorithm.
+	/// </summary>
+	public interface SignatureService
+	{
+		string getSignature(string str1, string str2, string str3);
+
+		string getSignatureMethod();
+	}
+}
