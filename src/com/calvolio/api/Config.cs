@@ -195,9 +195,9 @@ namespace com.calvolio.api
 		private string mApiSecret;
 
 		/// <summary>
-		/// The API version defaults to CalvoLioApi.cp until setAPIVersion replaces it.
+		/// The API version defaults to CalvoLioApi.DEFAULT_VERSION until setAPIVersion replaces it.
 		/// </summary>
-		private APIVersion mAPIVersion = CalvoLioApi.cp;
+		private APIVersion mAPIVersion = CalvoLioApi.DEFAULT_VERSION;
 
 		/// <summary>
 		/// When access level or permissions are null, any cached API instance is accepted for that

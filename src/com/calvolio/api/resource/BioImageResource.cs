@@ -39,7 +39,7 @@ namespace com.calvolio.api.resource
 
 		public override Resource.Type getResourceType()
 		{
-			return Resource.Type.BIO_IMAGE;
+			return Resource.Type.BioImage;
 		}
 
 		// Returning false stops callers from sending partial updates for this resource.

@@ -62,7 +62,7 @@ namespace com.calvolio.api.resource
 		[LineNumberTable(new byte[] { 76, 122, 105 })]
 		private void writeObject(java.io.ObjectOutputStream b)
 		{
-			Logging.logMessage(Logging.ROOT, Logging.VERBOSE, "com.calvolio.android.TIMING- in FolderResource writeObject!", new object[0]);
+			Logging.logMessage(Logging.ROOT, Logging.VERBOSE, "com.calvolio.android.TIMING- in FolderResource writeObject!", new string[0]);
 			((APIResource)this).resourceWriteObject(b);
 		}
 
@@ -71,7 +71,7 @@ namespace com.calvolio.api.resource
 		[LineNumberTable(new byte[] { 80, 122, 105 })]
 		private void readObject(java.io.ObjectInputStream b)
 		{
-			Logging.logMessage(Logging.ROOT, Logging.VERBOSE, "com.calvolio.android.TIMING- in FolderResource readObject!", new object[0]);
+			Logging.logMessage(Logging.ROOT, Logging.VERBOSE, "com.calvolio.android.TIMING- in FolderResource readObject!", new string[0]);
 			((APIResource)this).resourceReadObject(b);
 		}
 
@@ -89,7 +89,7 @@ namespace com.calvolio.api.resource
 				throw new java.lang.IllegalArgumentException(@string);
 			}
 			// The name is stored as a field before the POST URI is built from the parameter map.
-			@set("Name", (object)newFolderName);
+			@set("Name", newFolderName);
 			java.util.HashMap hashMap = new java.util.HashMap();
 			((java.util.Map)hashMap).put((object)NEW_RESOURCE_USER_NICKNAME_KEY, (object)userNickName);
 			if (folderPath != null)
@@ -122,7 +122,7 @@ namespace com.calvolio.api.resource
 		[LineNumberTable(112)]
 		public override Resource.Type getResourceType()
 		{
-			return Resource.Type.jb;
+			return Resource.Type.Folder;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -157,7 +157,7 @@ namespace com.calvolio.api.resource
 				string string2 = "FolderResource under parent requires non-null parent Folder!";
 				throw new java.lang.IllegalArgumentException(string2);
 			}
-			@set("Name", (object)newFolderName);
+			@set("Name", newFolderName);
 			java.util.HashMap hashMap = new java.util.HashMap();
 			((java.util.Map)hashMap).put((object)NEW_RESOURCE_USER_NICKNAME_KEY, (object)userNickName);
 			((java.util.Map)hashMap).put((object)NEW_RESOURCE_FOLDER_PATH_KEY, parentFolder.@get("UrlPath"));

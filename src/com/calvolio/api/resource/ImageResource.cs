@@ -235,7 +235,7 @@ namespace com.calvolio.api.resource
 			// fetched once.
 			long deadline = ((mMaxWaitSecondsForProcessingToComplete != WAIT_FOR_PROCESSING_TO_COMPLETE) ? (global::java.lang.System.currentTimeMillis() + milliseconds) : (9223372036854775807L));
 			bool keepPolling = milliseconds > 0;
-			global::com.calvolio.api.util.Logging.logMessage(com.calvolio.api.util.Logging.ROOT, "ImageResource", "updatePostSave()", com.calvolio.api.util.Logging.INFO, "Reloading base resource by Uri {0}", new string[1] { mUri.uriString() });
+			global::com.calvolio.api.Logging.logMessage(com.calvolio.api.Logging.ROOT, "ImageResource", "updatePostSave()", com.calvolio.api.Logging.INFO, "Reloading base resource by Uri {0}", new string[1] { mUri.uriString() });
 			do
 			{
 				global::com.calvolio.api.APIRequest.BuilderWithUri requestBuilder = new global::com.calvolio.api.APIRequest.BuilderWithUri(mUri);
@@ -247,7 +247,7 @@ namespace com.calvolio.api.resource
 				keepPolling = keepPolling && processing && global::java.lang.System.currentTimeMillis() + mMsWaitBetweenProcessingChecks < deadline;
 				if (processing)
 				{
-					global::com.calvolio.api.util.Logging.logMessage(com.calvolio.api.util.Logging.NET, com.calvolio.api.util.Logging.DEBUG, "Uploaded file still processing, {0}polling again in {1}ms....", new string[2]
+					global::com.calvolio.api.Logging.logMessage(com.calvolio.api.Logging.NET, com.calvolio.api.Logging.DEBUG, "Uploaded file still processing, {0}polling again in {1}ms....", new string[2]
 					{
 						(keepPolling ? "" : "NOT "),
 						global::java.lang.Long.toString(mMsWaitBetweenProcessingChecks)
@@ -294,7 +294,7 @@ namespace com.calvolio.api.resource
 				}
 				catch (global::java.io.IOException ex)
 				{
-					global::com.calvolio.api.util.Logging.logMessage(global::com.calvolio.api.util.Logging.NET, "ImageResource", "getUploadContentType()", global::com.calvolio.api.util.Logging.ERROR, "Couldn't read file entity to get content type", (global::System.Exception) ex);
+					global::com.calvolio.api.Logging.logMessage(global::com.calvolio.api.Logging.NET, "ImageResource", "getUploadContentType()", global::com.calvolio.api.Logging.ERROR, "Couldn't read file entity to get content type", (global::System.Exception) ex);
 				}
 				finally
 				{
@@ -418,8 +418,8 @@ namespace com.calvolio.api.resource
 			{
 				return base.updatePostSave(response);
 			}
-			global::com.calvolio.api.util.Logging.logMessage(global::com.calvolio.api.util.Logging.ROOT, "ImageResource", "updatePostSave()", global::com.calvolio.api.util.Logging.INFO, "Resource saved", new string[0]);
-			global::com.calvolio.api.util.Logging.logMessage(global::com.calvolio.api.util.Logging.ROOT, "ImageResource", "updatePostSave()", global::com.calvolio.api.util.Logging.TRACE, "...response from save ({0}) {1}", new string[2]
+			global::com.calvolio.api.Logging.logMessage(global::com.calvolio.api.Logging.ROOT, "ImageResource", "updatePostSave()", global::com.calvolio.api.Logging.INFO, "Resource saved", new string[0]);
+			global::com.calvolio.api.Logging.logMessage(global::com.calvolio.api.Logging.ROOT, "ImageResource", "updatePostSave()", global::com.calvolio.api.Logging.TRACE, "...response from save ({0}) {1}", new string[2]
 			{
 				global::java.lang.String.valueOf(response.getStatus()),
 				response.getBodyString()
@@ -439,7 +439,7 @@ namespace com.calvolio.api.resource
 					if (imageUri.Contains("/album/"))
 					{
 						global::System.String fixedImageUri = global::java.lang.String.instancehelper_replaceAll(imageUri, "/album/[^/]+/", "/");
-						global::com.calvolio.api.util.Logging.logMessage(global::com.calvolio.api.util.Logging.ROOT, "ImageResource", "updatePostSave()", global::com.calvolio.api.util.Logging.DEBUG, "fixing ImageUri (from: {0} to {1})", new string[2] { imageUri, fixedImageUri });
+						global::com.calvolio.api.Logging.logMessage(global::com.calvolio.api.Logging.ROOT, "ImageResource", "updatePostSave()", global::com.calvolio.api.Logging.DEBUG, "fixing ImageUri (from: {0} to {1})", new string[2] { imageUri, fixedImageUri });
 						imageUri = fixedImageUri;
 					}
 					mUri = global::com.calvolio.api.APIUri.fromString(getConfig(), imageUri);
@@ -484,6 +484,12 @@ namespace com.calvolio.api.resource
 			resourceReadObject(stream);
 		}
 		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[SpecialName]
+		public static void iu()
+		{
+		}
+
 		static ImageResource()
 		{
 			// Each header field maps to the "X-Smug-" header named after it; ALBUM_URI_KEY already

@@ -51,7 +51,7 @@ namespace com.calvolio.api.resource
 		[LineNumberTable(52)]
 		public override Resource.Type getResourceType()
 		{
-			return Resource.Type.jf;
+			return Resource.Type.UserProfile;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -33,6 +33,12 @@ namespace org.scribe.builder.api
 
         private Permissions mPermissions;
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [SpecialName]
+        public static void cq()
+        {
+        }
+
         public const string API_POST_URI_KEY_USERNICKNAME = "_userNickName";
 
         public const string API_POST_URI_KEY_FOLDERPATH = "_folderPath";
@@ -206,7 +212,7 @@ namespace org.scribe.builder.api
         [Modifiers(Modifiers.Protected | Modifiers.Static)]
         protected internal static string v2ResourcePOSTUriString(string resourceLocatorName, Map replacements)
         {
-            return defaultResourcePOSTUriString(APIVersion.gm.apiPathPrefix(), resourceLocatorName, replacements);
+            return defaultResourcePOSTUriString(APIVersion.V2.apiPathPrefix(), resourceLocatorName, replacements);
         }
 
         public virtual APIVersion getVersion()
@@ -531,7 +537,7 @@ namespace org.scribe.builder.api
             DEFAULT_REPLACEMENTS.put(API_POST_URI_KEY_FOLDERPATH, "/folder/path");
             DEFAULT_REPLACEMENTS.put(API_POST_URI_KEY_FILE_NAME, "example.jpg");
             CALVOLIO_UPLOAD_URI = "https://upload.calvolio.com/";
-            sDefaultVersion = APIVersion.gm;
+            sDefaultVersion = APIVersion.V2;
             sDefaultUserAgentString = null;
         }
 
@@ -901,7 +907,7 @@ namespace org.scribe.builder.api
                 sVersionStyles = new int[APIVersion.values().Length];
                 try
                 {
-                    sVersionStyles[APIVersion.gm.ordinal()] = 1;
+                    sVersionStyles[APIVersion.V2.ordinal()] = 1;
                 } catch (System.Exception ex)
                 {
                     // A missing enum constant is tolerated so the map still loads; any other

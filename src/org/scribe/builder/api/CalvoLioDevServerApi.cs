@@ -26,7 +26,7 @@ namespace org.scribe.builder.api
 		[LineNumberTable(new byte[] { 159, 172, 111 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public CalvoLioDevServerApi()
-			: this(org.scribe.builder.api.CalvoLioApi.cp, null, null)
+			: this(org.scribe.builder.api.CalvoLioApi.DEFAULT_VERSION, null, null)
 		{
 		}
 		

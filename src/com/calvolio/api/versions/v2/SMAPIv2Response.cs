@@ -20,7 +20,7 @@ namespace com.calvolio.api.versions.v2
 			159, 163, 108
 		})]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public SMAPIv2Response(Config config, CalvoLioApi api, org.scribe.model.Response response) : this(config, api, response, false)
+        public SMAPIv2Response(Config config, CalvoLioApi api, org.scribe.model.Response response) : base(config, api, response, false)
         {
         }
     }
