@@ -20,7 +20,7 @@ namespace com.calvolio.api.util
 		
 		private const string EXIF_MATCH_STRING = "^[:\\d]+\\s[:\\d]+$";
 		
-		private const string ISO_8601_NO_TZ_MATCH_STRING = "^[\\d]+T[\\d:]+$";
+		private const string ISO_8601_NO_TZ_MATCH_STRING = "^[-\\d]+T[\\d:]+$";
 		
 		private const string ISO_8601_TZ_MATCH_STRING = "^([-\\d]+T[\\d:]+)([-\\+])(\\d\\d):(\\d\\d)(.*$)";
 		
@@ -78,7 +78,7 @@ namespace com.calvolio.api.util
 			{
 				formatter = new java.text.SimpleDateFormat("EEE, dd MMM yyyy HH:mm:ss z");
 			}
-			else if (java.lang.String.instancehelper_matches(dateString, "^[\\d]+T[\\d:]+$"))
+			else if (java.lang.String.instancehelper_matches(dateString, "^[-\\d]+T[\\d:]+$"))
 			{
 				timeZoneUnspecified = 1;
 			}

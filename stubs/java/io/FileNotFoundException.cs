@@ -1,0 +1,8 @@
+// Stand-in for java.io.FileNotFoundException.
+namespace java.io
+{
+	public class FileNotFoundException : IOException
+	{
+		public FileNotFoundException(string message) : base(message) { }
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for java.io.IOException.
+namespace java.io
+{
+	public class IOException : java.lang.Exception
+	{
+		public IOException(string message) : base(message) { }
+		public IOException(string message, System.Exception cause) : base(message, cause) { }
+	}
+}

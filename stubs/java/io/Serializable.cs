@@ -1,0 +1,9 @@
+// Stand-in for java.io.Serializable in IKVM's ghost shape: a struct holding the object, and the interface serializable classes implement.
+namespace java.io
+{
+	public struct Serializable
+	{
+		public object __n419d09ce27d40ccf8a2fb2a7;
+		public interface __Interface { }
+	}
+}
