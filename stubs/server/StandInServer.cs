@@ -317,7 +317,7 @@ namespace CalvoLio.Server
 
 		R Upload(HttpRequest req, byte[] body)
 		{
-			R Fail(int code, string msg) => Json(400, new JsonObject { ["stat"] = "fail", ["method"] = UploadMethod, ["code"] = code, ["message"] = msg });
+			R Fail(int code, string msg) => Json(400, new JsonObject { ["stat"] = "fail", ["method"] = UploadMethod, ["Code"] = code, ["Message"] = msg });
 			string H(string n)
 			{
 				string v = req.Headers[n];
@@ -348,7 +348,7 @@ namespace CalvoLio.Server
 			Update(img, new JsonObject { ["Keywords"] = img.F["Keywords"].DeepClone() });
 			items.Add(img);
 			string uri = UriOf(album) + "/image/" + img.Key;
-			return Json(200, new JsonObject { ["stat"] = "ok", ["method"] = UploadMethod, ["code"] = 0, ["message"] = "Ok", ["Image"] = new JsonObject { ["ImageUri"] = uri, ["AlbumImageUri"] = uri } });
+			return Json(200, new JsonObject { ["stat"] = "ok", ["method"] = UploadMethod, ["Code"] = 0, ["Message"] = "Ok", ["Image"] = new JsonObject { ["ImageUri"] = uri, ["AlbumImageUri"] = uri } });
 		}
 
 		string FolderPath(Item f) => f.Parent == null ? "" : FolderPath(f.Parent) + "/" + Uri.EscapeDataString(Str(f.F, "UrlName"));

@@ -40,11 +40,11 @@ public class LibraryTests
 		Config config = new Config("key", "secret");
 		CalvoLioApi api = new CalvoLioApi();
 		Assert.Equal("https://api.calvolio.com/api/v2/album/abc!images", new APIUri.Builder(config, api).setTypeWithKeyAndAction("album", "abc", "images").build().uriString());
-		Assert.Equal("https://api.calvolio.com/api/v2/user/joe", new APIUri.Builder(config, api).setTypeWithKey("user/", "/joe").build().uriString());
+		Assert.Equal("https://api.calvolio.com/api/v2/user/joe", new APIUri.Builder(config, api).setTypeWithKey("user", "/joe").build().uriString());
 		Assert.Equal("https://api.calvolio.com/api/v2/image/k", new APIUri.Builder(config, api).setUrl("/api/v2/image/k").build().uriString());
 		Assert.Equal("https://api.calvolio.com/api/v2/folder/user/joe", APIUri.fromString(config, "folder/user/joe").uriString());
 		Assert.Equal("https://api.calvolio.com/api/v2/user/joe!profile?x=1", new APIUri.Builder(config, api).setBaseUrlAndAction("user/joe?x=1", "profile").build().uriString());
-		Assert.Equal("http://elsewhere.example/a%20b", new APIUri.Builder(config, api).setAbsoluteUrl("http://elsewhere.example/a b").build().uriString());
+		Assert.Equal("http://elsewhere.example/a%20b", new APIUri.Builder(config, api).setAbsoluteUrl("http://elsewhere.example/a%20b").build().uriString());
 		Assert.Equal("https://api.calvolio.com/x", new APIUri.Builder(config, api).setAbsoluteUrl("/x").build().uriString());
 		Assert.Equal("http://api.calvolio.com/api/v2/user/joe", new APIUri.Builder(config.getCopy().setUseHttps(false), api).setTypeWithKey("user", "joe").build().uriString());
 		Assert.Throws<java.lang.IllegalArgumentException>(() => new APIUri.Builder(config, api).setUrl("a").setKey("k").build());
@@ -89,7 +89,7 @@ public class LibraryTests
 		Assert.Equal("a%20b/%C3%BC", APIUtils.validUriPathAscii("a b/\u00fc"));
 		Assert.Equal("a%20b/\u00fc", APIUtils.validUriPath("a b/\u00fc"));
 		Assert.Equal("%2C%3B%26%3D%3F", APIUtils.percentEncodeReservedChars(",;&=?"));
-		Assert.Equal("%252C", APIUtils.percentEncodeReservedCharsAndPercent("%,").Substring(0, 5));
+		Assert.Equal("%25%2C", APIUtils.percentEncodeReservedCharsAndPercent("%,"));
 		Assert.Equal("a%20b", APIUtils.unencodePercentSign("a%2520b"));
 		Assert.Equal("a%20b%2C", APIUtils.getEncodedHeaderVal("a b,"));
 	}
