@@ -25,12 +25,9 @@ namespace org.json
 		public object opt(string key) { return map.TryGetValue(key, out object v) ? v : null; }
 		public object get(string key) { return opt(key) ?? throw new JSONException("JSONObject[\"" + key + "\"] not found."); }
 		public string getString(string key) { return str(get(key)); }
-		public string optString(string key) { return optString(key, ""); }
 		public string optString(string key, string defaultValue) { object v = opt(key); return NULL.Equals(v) ? defaultValue : str(v); }
 		public JSONObject getJSONObject(string key) { return get(key) as JSONObject ?? throw notA(key, "a JSONObject"); }
 		public JSONObject optJSONObject(string key) { return opt(key) as JSONObject; }
-		public JSONArray getJSONArray(string key) { return get(key) as JSONArray ?? throw notA(key, "a JSONArray"); }
-		public JSONArray optJSONArray(string key) { return opt(key) as JSONArray; }
 		public int getInt(string key) { return (int)getLong(key); }
 
 		public long getLong(string key)
@@ -44,22 +41,6 @@ namespace org.json
 				case string s when double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out double d): return (long)d;
 			}
 			throw notA(key, "a number");
-		}
-
-		public double getDouble(string key)
-		{
-			object v = get(key);
-			if (v is int || v is long || v is double) return System.Convert.ToDouble(v, CultureInfo.InvariantCulture);
-			if (v is string s && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out double d)) return d;
-			throw notA(key, "a number");
-		}
-
-		public bool getBoolean(string key)
-		{
-			object v = get(key);
-			if (v is bool b) return b;
-			if (v is string s && bool.TryParse(s, out b)) return b;
-			throw notA(key, "a Boolean");
 		}
 
 		public java.util.Iterator keys()
@@ -77,7 +58,6 @@ namespace org.json
 			return this;
 		}
 
-		public object remove(string key) { return map.Remove(key, out object v) ? v : null; }
 		public string toString() { return write(this); }
 		public override string ToString() { return toString(); }
 
@@ -168,7 +148,6 @@ namespace org.json
 		private sealed class Null
 		{
 			public override bool Equals(object o) { return o == null || o == this; }
-			public override int GetHashCode() { return 0; }
 			public override string ToString() { return "null"; }
 		}
 	}

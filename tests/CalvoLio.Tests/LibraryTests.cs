@@ -145,9 +145,15 @@ public class LibraryTests
 			Logging.logMessage(Logging.NET, "Worker", "run()", Logging.TRACE, "too fine", new string[0]);
 			Logging.setLevelForLogger(Logging.NET, Logging.ERROR);
 			Logging.logMessage(Logging.OAUTH, "Worker", "run()", Logging.WARN, "filtered by parent level", new string[0]);
-			Assert.Equal(2, handler.lines.Count);
+			Logging.setLevel(Logging.INFO);
+			Logging.setFilterForLogger(Logging.NET, new Reject());
+			Logging.logMessage(Logging.NET, Logging.INFO, "a secret", new string[0]);
+			Logging.setFilterForLogger(Logging.NET, null);
+			Logging.logMessage(Logging.OAUTH, Logging.INFO, "inherits the root level again", new string[0]);
+			Assert.Equal(3, handler.lines.Count);
 			Assert.Matches(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\.\d{3} I/Worker\.run\(\): got 3 in 'x'\n$", handler.lines[0]);
 			Assert.EndsWith(" W: plain\n", handler.lines[1]);
+			Assert.EndsWith(" I: inherits the root level again\n", handler.lines[2]);
 			Assert.Equal("net.oauth", Logging.loggerShortName(Logging.OAUTH));
 		}
 		finally
@@ -155,8 +161,27 @@ public class LibraryTests
 			Logging.disableLogging();
 		}
 		Logging.logMessage(Logging.ROOT, Logging.ERROR, "after disable", new string[0]);
-		Assert.Equal(2, handler.lines.Count);
+		Assert.Equal(3, handler.lines.Count);
 		Assert.Throws<java.lang.IllegalStateException>(() => Logging.setLevel(Logging.INFO));
+		System.IO.TextWriter stderr = System.Console.Error;
+		System.IO.StringWriter console = new System.IO.StringWriter();
+		System.Console.SetError(console);
+		try
+		{
+			Logging.enableVerboseLoggingToConsole();
+			Logging.logMessage(Logging.NET, "Worker", "run()", Logging.TRACE, "fine detail", new string[0]);
+		}
+		finally
+		{
+			Logging.disableLogging();
+			System.Console.SetError(stderr);
+		}
+		Assert.EndsWith(" T/Worker.run(): fine detail\n", console.ToString());
+	}
+
+	private class Reject : java.util.logging.Filter
+	{
+		public bool isLoggable(java.util.logging.LogRecord record) => false;
 	}
 
 	[Fact]

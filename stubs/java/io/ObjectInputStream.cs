@@ -21,7 +21,5 @@ namespace java.io
 
 		public string readUTF() => StreamAdapter.io(r.ReadString);
 		public bool readBoolean() => StreamAdapter.io(r.ReadBoolean);
-		public long readLong() => StreamAdapter.io(r.ReadInt64);
-		public void close() => r.Dispose();
 	}
 }

@@ -21,8 +21,6 @@ namespace java.io
 
 		public void writeUTF(string str) => w.Write(str);
 		public void writeBoolean(bool v) => w.Write(v);
-		public void writeLong(long v) => w.Write(v);
-		public void flush() => w.Flush();
 		public void close() => w.Dispose();
 
 		internal static void hooks(object obj, string name, object stream)

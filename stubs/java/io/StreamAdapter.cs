@@ -23,13 +23,12 @@ namespace java.io
 			catch (System.Exception e) when (e is System.IO.IOException or System.IO.InvalidDataException or System.ObjectDisposedException) { throw new IOException(e.Message, e); }
 		}
 
-		internal static void io(System.Action f) => io(() => { f(); return 0; });
 		internal static int read(System.IO.Stream s) => io(s.ReadByte);
 		internal static int read(System.IO.Stream s, byte[] b, int off, int len) => io(() => s.Read(b, off, len) is var n && n == 0 && len > 0 ? -1 : n);
 
-		internal static System.IO.Stream open(File f, bool write)
+		internal static System.IO.Stream open(File f)
 		{
-			try { return write ? new System.IO.FileStream(f.getPath(), System.IO.FileMode.Create, System.IO.FileAccess.Write) : System.IO.File.OpenRead(f.getPath()); }
+			try { return System.IO.File.OpenRead(f.getPath()); }
 			catch (System.Exception e) when (e is System.IO.IOException or System.UnauthorizedAccessException or System.ArgumentException) { throw new FileNotFoundException(f.getPath() + " (" + e.Message + ")"); }
 		}
 	}

@@ -1,4 +1,4 @@
-// Stand-in for the boxes java.lang.Long, Integer, Boolean and Double: immutable values, equal by value, printed as Java prints them.
+// Stand-in for the boxes java.lang.Long, Integer, Boolean and Double: immutable values, printed as Java prints them.
 using System.Globalization;
 
 namespace java.lang
@@ -13,17 +13,12 @@ namespace java.lang
 			: throw new IllegalArgumentException("For input string: \"" + s + "\"");
 		public long longValue() => v;
 		public static string toString(long v) => v.ToString(CultureInfo.InvariantCulture);
-		public string toString() => toString(v);
-		public override string ToString() => toString();
-		public override bool Equals(object o) => o is Long l && l.v == v;
-		public override int GetHashCode() => v.GetHashCode();
 	}
 
 	public sealed class Integer
 	{
 		readonly int v;
 		Integer(int v) { this.v = v; }
-		public static Integer valueOf(int v) => new Integer(v);
 		public int intValue() => v;
 
 		// Lower-case digits and a leading '-' for negatives; radix outside 2..36 means 10.
@@ -35,11 +30,6 @@ namespace java.lang
 			do { b.Insert(0, "0123456789abcdefghijklmnopqrstuvwxyz"[(int)(n % radix)]); n /= radix; } while (n > 0);
 			return v < 0 ? "-" + b : b.ToString();
 		}
-
-		public string toString() => toString(v, 10);
-		public override string ToString() => toString();
-		public override bool Equals(object o) => o is Integer i && i.v == v;
-		public override int GetHashCode() => v;
 	}
 
 	public sealed class Boolean
@@ -49,10 +39,6 @@ namespace java.lang
 		Boolean(bool v) { this.v = v; }
 		public static Boolean valueOf(bool v) => v ? TRUE : FALSE;
 		public bool booleanValue() => v;
-		public string toString() => v ? "true" : "false";
-		public override string ToString() => toString();
-		public override bool Equals(object o) => o is Boolean b && b.v == v;
-		public override int GetHashCode() => v ? 1231 : 1237;
 	}
 
 	public sealed class Double
@@ -61,10 +47,6 @@ namespace java.lang
 		Double(double v) { this.v = v; }
 		public static Double valueOf(double v) => new Double(v);
 		public double doubleValue() => v;
-		public string toString() => toString(v);
-		public override string ToString() => toString();
-		public override bool Equals(object o) => o is Double d && d.v.Equals(v);
-		public override int GetHashCode() => v.GetHashCode();
 
 		// Java's Double.toString: shortest round-trip digits, plain for 1e-3 <= |v| < 1e7 ("2.0", "0.001"), else "1.5E10" / "1.0E-5".
 		internal static string toString(double v)

@@ -18,6 +18,5 @@ namespace java.lang
 		readonly global::System.Text.StringBuilder sb = new global::System.Text.StringBuilder();
 		public StringBuffer append(string s) { lock (sb) sb.Append(s ?? "null"); return this; }
 		public string toString() { lock (sb) return sb.ToString(); }
-		public override string ToString() => toString();
 	}
 }

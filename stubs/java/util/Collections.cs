@@ -17,7 +17,6 @@ namespace java.util
 			public object remove(object key) => throw new java.lang.UnsupportedOperationException();
 			public int size() => m.size();
 			public void clear() => throw new java.lang.UnsupportedOperationException();
-			public bool isEmpty() => m.isEmpty();
 		}
 	}
 }

@@ -16,7 +16,6 @@ namespace java.util
 		public object remove(object key) => d.Remove(k(key), out var o) ? o : null;
 		public int size() => d.Count;
 		public void clear() => d.Clear();
-		public bool isEmpty() => d.Count == 0;
 		public Set keySet() => new View(() => d.Keys.Select(u).ToArray(), size);
 		public Set entrySet() => new View(() => d.Select(e => (object)new E(u(e.Key), e.Value)).ToArray(), size);
 

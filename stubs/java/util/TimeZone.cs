@@ -6,20 +6,18 @@ namespace java.util
 	public class TimeZone
 	{
 		internal readonly TimeZoneInfo info;
-		readonly string id;
-		TimeZone(string id, TimeZoneInfo info) { this.id = id; this.info = info; }
+		TimeZone(TimeZoneInfo info) { this.info = info; }
 
 		// As in Java, an unknown id gives the GMT zone.
 		public static TimeZone getTimeZone(string id)
 		{
 			if (id != "GMT")
-				try { return new TimeZone(id, TimeZoneInfo.FindSystemTimeZoneById(id)); }
+				try { return new TimeZone(TimeZoneInfo.FindSystemTimeZoneById(id)); }
 				catch (TimeZoneNotFoundException) { }
 				catch (InvalidTimeZoneException) { }
-			return new TimeZone("GMT", TimeZoneInfo.Utc);
+			return new TimeZone(TimeZoneInfo.Utc);
 		}
 
 		public bool inDaylightTime(Date date) => info.IsDaylightSavingTime(DateTimeOffset.FromUnixTimeMilliseconds(date.getTime()));
-		public string getID() => id;
 	}
 }

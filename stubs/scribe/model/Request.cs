@@ -14,7 +14,6 @@ namespace org.scribe.model
 		private readonly string url;
 		private readonly ParameterList querystringParams = new ParameterList(), bodyParams = new ParameterList();
 		private readonly java.util.HashMap headers = new java.util.HashMap();
-		private byte[] payload;
 		private java.io.InputStream stream;
 
 		public Request(Verb verb, string url) { this.verb = verb; this.url = url; }
@@ -22,9 +21,7 @@ namespace org.scribe.model
 		public virtual void addHeader(string key, string value) { headers.put(key, value); }
 		public virtual void addQuerystringParameter(string key, string value) { querystringParams.add(key, value); }
 		public void addQuerystringParameter(Parameter p) { querystringParams.add(p); }
-		public virtual void addBodyParameter(string key, string value) { bodyParams.add(key, value); }
 		public void addBodyParameter(Parameter p) { bodyParams.add(p); }
-		public void addPayload(byte[] bytes) { payload = bytes; }
 		public void addPayload(java.io.InputStream s) { stream = s; }
 
 		public virtual ParameterList getQueryStringParams()
@@ -75,8 +72,7 @@ namespace org.scribe.model
 				using HttpRequestMessage msg = new HttpRequestMessage(new HttpMethod(verb.name()), target);
 				if (!string.IsNullOrEmpty(server)) { msg.Headers.Host = u[1]; msg.Headers.Add("X-Forwarded-Proto", u[0]); }
 				HttpContent content = null;
-				if (payload != null) content = new ByteArrayContent(payload);
-				else if (stream != null) content = new StreamContent(new java.io.StreamAdapter(stream, null));
+				if (stream != null) content = new StreamContent(new java.io.StreamAdapter(stream, null));
 				else if (bodyParams.size() > 0)
 				{
 					content = new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(bodyParams.asFormUrlEncodedString()));

@@ -3,7 +3,7 @@ namespace org.scribe.model
 {
 	public sealed class Verb : java.lang.Enum
 	{
-		public static readonly Verb GET = new Verb("GET", 0), POST = new Verb("POST", 1), PUT = new Verb("PUT", 2), DELETE = new Verb("DELETE", 3), PATCH = new Verb("PATCH", 4);
+		public static readonly Verb GET = new Verb("GET", 0), POST = new Verb("POST", 1), DELETE = new Verb("DELETE", 3), PATCH = new Verb("PATCH", 4);
 		private Verb(string name, int ordinal) : base(name, ordinal) { }
 	}
 

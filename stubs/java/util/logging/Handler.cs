@@ -8,7 +8,6 @@ namespace java.util.logging
 		public abstract void flush();
 		public abstract void close();
 		public void setLevel(Level newLevel) => level = newLevel;
-		public Level getLevel() => level;
 		public void setFormatter(Formatter newFormatter) => formatter = newFormatter;
 		public Formatter getFormatter() => formatter;
 		public bool isLoggable(LogRecord record) => Level.passes(record.level, level);
