@@ -77,6 +77,16 @@ public class LibraryTests
 		Assert.Equal("Title=a%2Bb%20c%2Cd%25e%C3%A9", single.asUrlEncodedPair());
 		Assert.Equal("_filter=a%2Cb", new APIRequestParam("_filter", "a", "b").asUrlEncodedPair());
 		Assert.True(new APIRequestParam("_filter", "a").isControlParam());
+		Assert.Equal("_filter=Name,Uri", APIRequestParam.newFilterRequestParam("Name", "Uri").toQueryString());
+		Assert.Equal("_accept=application/json", APIRequestParam.ACCEPT_JSON.toQueryString());
+		Assert.Equal("_config=a%3D1%25202,b%3Dx%2Cy", new APIRequestParam("_config", new APIRequestParam("a", "1 2"), new APIRequestParam("b", "x,y")).toQueryString());
+		java.util.HashMap expansions = new java.util.HashMap();
+		java.util.ArrayList albumParams = new java.util.ArrayList();
+		albumParams.add(new APIRequestParam("count", "5"));
+		expansions.put("Album", albumParams);
+		expansions.put("User", null);
+		Assert.Equal("_expand=Album%3Fcount%3D5,User", new APIRequestParam("_expand", expansions).toQueryString());
+		Assert.Equal("%3Fa%3D1%202%26b%3Dc%2Cd", APIUtils.encodeNestedQueryString("?a=1 2&b=c,d"));
 		APIRequestParam password = new APIRequestParam("Password", "secret");
 		Assert.Equal("{Password=******}", password.toString());
 		java.util.ArrayList list = new java.util.ArrayList();
