@@ -10,7 +10,7 @@ namespace org.json
 		public int length() { return list.Count; }
 		public object get(int index) { return index >= 0 && index < list.Count ? list[index] : throw new JSONException("JSONArray[" + index + "] not found."); }
 		public string getString(int index) { return JSONObject.str(get(index)); }
-		public JSONArray put(object value) { list.Add(value == null ? JSONObject.NULL : JSONObject.wrap(value)); return this; }
+		public JSONArray put(object value) { list.Add(value == null ? JSONObject.NULL : value); return this; }
 		public string toString() { return JSONObject.write(this); }
 		public override string ToString() { return toString(); }
 	}

@@ -54,7 +54,7 @@ namespace org.json
 
 		public JSONObject put(string key, object value)
 		{
-			if (value == null) map.Remove(key); else map[key] = wrap(value);
+			if (value == null) map.Remove(key); else map[key] = value;
 			return this;
 		}
 
@@ -87,19 +87,6 @@ namespace org.json
 				case JsonValueKind.True: return true;
 				case JsonValueKind.False: return false;
 				default: return NULL;
-			}
-		}
-
-		// Java boxes are kept as the matching System values.
-		internal static object wrap(object v)
-		{
-			switch (v)
-			{
-				case java.lang.Boolean b: return b.booleanValue();
-				case java.lang.Long l: return l.longValue();
-				case java.lang.Integer i: return i.intValue();
-				case java.lang.Double d: return d.doubleValue();
-				default: return v;
 			}
 		}
 

@@ -41,30 +41,12 @@ namespace java.lang
 		public static string valueOf(int i) => i.ToString(CultureInfo.InvariantCulture);
 		public static string valueOf(object o) => o == null ? "null" : Object.instancehelper_toString(o);
 
-		static readonly Regex spec = new Regex("%(\\d+\\$)?([-#+ 0,(<]*)(\\d+)?(\\.\\d+)?([a-zA-Z%])");
-
-		// Java's Formatter for the conversions %s %S %% %n, with argument index, '-' flag, width and precision.
+		// Java's Formatter for the conversions the code uses: %s (in order) and %%.
 		public static string format(string fmt, params object[] args)
 		{
 			int next = 0;
-			return spec.Replace(fmt, m =>
-			{
-				char conv = m.Groups[5].Value[0];
-				string v;
-				if (conv == '%') v = "%";
-				else if (conv == 'n') v = global::System.Environment.NewLine;
-				else if (conv == 's' || conv == 'S')
-				{
-					int i = m.Groups[1].Success ? int.Parse(m.Groups[1].Value.TrimEnd('$')) - 1 : next++;
-					if (args == null || i >= args.Length) throw new IllegalArgumentException("Format specifier '" + m.Value + "'");
-					v = valueOf(args[i]);
-					if (m.Groups[4].Success) v = v.Substring(0, global::System.Math.Min(v.Length, int.Parse(m.Groups[4].Value.Substring(1))));
-					if (conv == 'S') v = v.ToUpperInvariant();
-				}
-				else throw new IllegalArgumentException("Conversion = '" + conv + "'");
-				int w = m.Groups[3].Success ? int.Parse(m.Groups[3].Value) : 0;
-				return m.Groups[2].Value.Contains('-') ? v.PadRight(w) : v.PadLeft(w);
-			});
+			return Regex.Replace(fmt, "%[s%]", m => m.Value == "%%" ? "%" : next < args.Length ? valueOf(args[next++])
+				: throw new IllegalArgumentException("Format specifier '%s'"));
 		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for java.util.regex.Matcher over a .NET Match; also expands Java replacement strings ($n, ${name}, \x).
+// Stand-in for java.util.regex.Matcher over a .NET Match; also expands Java replacement strings ($n, \x).
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -23,7 +23,7 @@ namespace java.util.regex
 			return x.Success ? x.Value : null;
 		}
 
-		// Java's replacement syntax: $n takes as many digits as still name a group, ${name}, and \ quotes the next char.
+		// Java's replacement syntax: $n takes as many digits as still name a group, and \ quotes the next char.
 		internal static string expand(Match m, string r, Regex re)
 		{
 			var b = new StringBuilder();
@@ -38,25 +38,12 @@ namespace java.util.regex
 				else if (c != '$') b.Append(c);
 				else
 				{
-					Group g;
 					if (++i == r.Length) throw new java.lang.IllegalArgumentException("Illegal group reference: group index is missing");
-					if (r[i] == '{')
-					{
-						int end = r.IndexOf('}', i);
-						if (end < 0) throw new java.lang.IllegalArgumentException("named capturing group is missing trailing '}'");
-						string name = r.Substring(i + 1, end - i - 1);
-						if (re.GroupNumberFromName(name) < 0) throw new java.lang.IllegalArgumentException("No group with name {" + name + "}");
-						g = m.Groups[name];
-						i = end;
-					}
-					else
-					{
-						if (r[i] < '0' || r[i] > '9') throw new java.lang.IllegalArgumentException("Illegal group reference");
-						int n = r[i] - '0', groups = re.GetGroupNumbers().Length - 1;
-						while (i + 1 < r.Length && r[i + 1] >= '0' && r[i + 1] <= '9' && n * 10 + (r[i + 1] - '0') <= groups) n = n * 10 + (r[++i] - '0');
-						if (n > groups) throw new java.lang.IllegalArgumentException("No group " + n);
-						g = m.Groups[n];
-					}
+					if (r[i] < '0' || r[i] > '9') throw new java.lang.IllegalArgumentException("Illegal group reference");
+					int n = r[i] - '0', groups = re.GetGroupNumbers().Length - 1;
+					while (i + 1 < r.Length && r[i + 1] >= '0' && r[i + 1] <= '9' && n * 10 + (r[i + 1] - '0') <= groups) n = n * 10 + (r[++i] - '0');
+					if (n > groups) throw new java.lang.IllegalArgumentException("No group " + n);
+					Group g = m.Groups[n];
 					if (g.Success) b.Append(g.Value);
 				}
 			}
