@@ -28,6 +28,7 @@ public class LibraryTests
 		Assert.Throws<java.lang.IllegalAccessError>(() => unmodifiable.setUseHttps(true));
 		Assert.Throws<java.lang.IllegalAccessError>(() => unmodifiable.setOAuthAccessToken("a", "b"));
 		Config unsigned = config.getUnsignedCopy();
+		Assert.True(config.accessTokenIsEquivalent("tok", "tsecret"));
 		Assert.False(unsigned.willSign());
 		Assert.False(unsigned.hasAccessToken());
 		unsigned.setOAuthAccessToken("a", "b");
@@ -68,6 +69,10 @@ public class LibraryTests
 		CalvoLioDevServerApi dev = new CalvoLioDevServerApi();
 		Assert.Equal("https://secure.devserver.example", dev.getBaseUriForConfig(config));
 		Assert.Equal("https://secure.devserver.example/api/v2/user/joe", new APIUri.Builder(config, dev).setTypeWithKey("user", "joe").build().uriString());
+		CalvoLioApi.overrideUploadUri("https://upload2.calvolio.net/");
+		new CalvoLioApi();
+		Assert.Equal("https://upload2.calvolio.net/", CalvoLioApi.getUploadUri());
+		CalvoLioApi.overrideUploadUri("https://upload.calvolio.com/");
 	}
 
 	[Fact]

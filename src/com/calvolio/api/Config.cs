@@ -39,10 +39,10 @@ namespace com.calvolio.api
 			public UnsignedConfig(com.calvolio.api.Config b, com.calvolio.api.Config fromConfig) : base(fromConfig, null)
 			{
 				this.outerConfig = b;
-				// This clears the token and OAuth config on b, the Config passed as the first
-				// argument, after the base constructor has copied them from fromConfig.
-				com.calvolio.api.Config.accessSetOAuthAccessToken(b, null);
-				com.calvolio.api.Config.accessSetOAuthConfig(b, null);
+				// This clears the token and OAuth config on the copy, after the base constructor has
+				// copied them from fromConfig.
+				com.calvolio.api.Config.accessSetOAuthAccessToken(this, null);
+				com.calvolio.api.Config.accessSetOAuthConfig(this, null);
 			}
 
 			/// <summary>
@@ -288,8 +288,8 @@ namespace com.calvolio.api
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual UnsignedConfig getUnsignedCopy()
 		{
-			// Both arguments are this, so the copy starts from these settings, and the constructor
-			// then clears the token and OAuth config on this object as well.
+			// Both arguments are this, so the copy starts from these settings; this object keeps
+			// its token and OAuth config.
 			return new UnsignedConfig(this, this);
 		}
 

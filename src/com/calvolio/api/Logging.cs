@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using System.Threading;
 using ikvm.@internal;
 using java.lang;
@@ -73,6 +74,7 @@ namespace com.calvolio.api
 				setFormatter(new ValidationMessageFormatter());
 			}
 
+			[MethodImpl(MethodImplOptions.Synchronized)]
 			public virtual string getMessages()
 			{
 				if (mLog == null)
@@ -92,16 +94,19 @@ namespace com.calvolio.api
 				return stringBuilder.toString();
 			}
 
+			[MethodImpl(MethodImplOptions.Synchronized)]
 			public override void flush()
 			{
 				mLog.clear();
 			}
 
+			[MethodImpl(MethodImplOptions.Synchronized)]
 			public override void close()
 			{
 				mLog = null;
 			}
 
+			[MethodImpl(MethodImplOptions.Synchronized)]
 			public override void publish(LogRecord record)
 			{
 				if (mLog == null || record == null || !isLoggable(record))
@@ -113,6 +118,7 @@ namespace com.calvolio.api
 				mLog.add(new MessageRecord(record.getMillis(), getFormatter().format(record)));
 			}
 
+			[MethodImpl(MethodImplOptions.Synchronized)]
 			public virtual void clearBefore(long millisAgo)
 			{
 				if (mLog != null && mLog.size() > 0)

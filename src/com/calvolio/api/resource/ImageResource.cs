@@ -257,8 +257,11 @@ namespace com.calvolio.api.resource
 				{
 					// Object.wait on this requires the monitor, which the Synchronized attribute
 					// provides; it also pauses after the final fetch, so every call waits at least
-					// one interval.
-					global::java.lang.Object.instancehelper_wait(this, mMsWaitBetweenProcessingChecks);
+					// one interval. A zero interval does not wait, as wait(0) would never return.
+					if (mMsWaitBetweenProcessingChecks > 0)
+					{
+						global::java.lang.Object.instancehelper_wait(this, mMsWaitBetweenProcessingChecks);
+					}
 				}
 				catch (global::java.lang.InterruptedException)
 				{

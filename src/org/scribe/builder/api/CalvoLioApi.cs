@@ -83,9 +83,12 @@ namespace org.scribe.builder.api
             mAccessLevel = AccessLevel.getDefault();
             mPermissions = Permissions.getDefault();
             mVersion = version;
-            // The upload address is static and shared; building any instance resets it to the
-            // built-in value, undoing an earlier overrideUploadUri.
-            sCalvoLioUploadUri = CALVOLIO_UPLOAD_URI;
+            // The upload address is static and shared; the first instance sets the built-in value
+            // unless overrideUploadUri already set one, and later instances keep it.
+            if (sCalvoLioUploadUri == null)
+            {
+                sCalvoLioUploadUri = CALVOLIO_UPLOAD_URI;
+            }
             if (accessLevel != null)
             {
                 setAccessLevel(accessLevel);
@@ -416,7 +419,7 @@ namespace org.scribe.builder.api
         public static void overrideUploadUri(string uploadUriToUse)
         {
             // Passes the value through APIUri so the stored address is the form that class
-            // produces; it holds only until the next instance is constructed.
+            // produces; it holds for every instance until the next override.
             sCalvoLioUploadUri = APIUri.fromString(uploadUriToUse).uriString();
         }
 
