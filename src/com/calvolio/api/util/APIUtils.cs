@@ -58,8 +58,8 @@ namespace com.calvolio.api.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static java.util.Date dateFromString(string dateString)
 		{
-			int timeZoneUnspecified = 0;
-			int exifFormat = 0;
+			bool timeZoneUnspecified = false;
+			bool exifFormat = false;
 			java.text.SimpleDateFormat formatter = null;
 
 			if (dateString == null)
@@ -69,18 +69,18 @@ namespace com.calvolio.api.util
 			}
 			// The checks run in this order and only the first match applies. Zoneless EXIF and ISO
 			// forms get an offset appended below, and the RFC 1123 form gets its own formatter.
-			if (java.lang.String.instancehelper_matches(dateString, "^[:\\d]+\\s[:\\d]+$"))
+			if (java.lang.String.instancehelper_matches(dateString, EXIF_MATCH_STRING))
 			{
-				timeZoneUnspecified = 1;
-				exifFormat = 1;
+				timeZoneUnspecified = true;
+				exifFormat = true;
 			}
-			else if (java.lang.String.instancehelper_matches(dateString, "^[A-Za-z]+,\\s+\\d+\\s+[A-Za-z]+\\s+\\d+.+"))
+			else if (java.lang.String.instancehelper_matches(dateString, IETF_1123_MATCH_STRING))
 			{
-				formatter = new java.text.SimpleDateFormat("EEE, dd MMM yyyy HH:mm:ss z");
+				formatter = new java.text.SimpleDateFormat(FORMAT_STRING_IETF_1123);
 			}
-			else if (java.lang.String.instancehelper_matches(dateString, "^[-\\d]+T[\\d:]+$"))
+			else if (java.lang.String.instancehelper_matches(dateString, ISO_8601_NO_TZ_MATCH_STRING))
 			{
-				timeZoneUnspecified = 1;
+				timeZoneUnspecified = true;
 			}
 			else if (java.lang.String.instancehelper_endsWith(dateString, "Z"))
 			{
@@ -89,30 +89,30 @@ namespace com.calvolio.api.util
 				// "2020-01-02T03:04:05+0000".
 				dateString = new java.lang.StringBuilder().append(java.lang.String.instancehelper_substring(dateString, 0, java.lang.String.instancehelper_length(dateString) - 1)).append("+0000").toString();
 			}
-			else if (java.lang.String.instancehelper_matches(dateString, "^([-\\d]+T[\\d:]+)([-\\+])(\\d\\d):(\\d\\d)(.*$)"))
+			else if (java.lang.String.instancehelper_matches(dateString, ISO_8601_TZ_MATCH_STRING))
 			{
 				// The colon is removed from the offset for the same reason. For example,
 				// "2020-01-02T03:04:05-07:00" becomes "2020-01-02T03:04:05-0700".
-				dateString = java.lang.String.instancehelper_replaceAll(dateString, "^([-\\d]+T[\\d:]+)([-\\+])(\\d\\d):(\\d\\d)(.*$)", "$1$2$3$4$5");
+				dateString = java.lang.String.instancehelper_replaceAll(dateString, ISO_8601_TZ_MATCH_STRING, ISO_8601_TZ_REPLACE_STRING);
 			}
-			if (timeZoneUnspecified != 0)
+			if (timeZoneUnspecified)
 			{
 				// Strings with no zone get the Pacific offset in force now, not the one in force
 				// on the parsed date. A summer date parsed in winter gets "-0800".
 				if (APIUtils.DEFAULT_TZ.inDaylightTime(new java.util.Date()))
 				{
-					dateString = new java.lang.StringBuilder().append(dateString).append("-0700").toString();
+					dateString = new java.lang.StringBuilder().append(dateString).append(TZ_OFFSET_DAYLIGHT).toString();
 				}
 				else
 				{
-					dateString = new java.lang.StringBuilder().append(dateString).append("-0800").toString();
+					dateString = new java.lang.StringBuilder().append(dateString).append(TZ_OFFSET_STANDARD).toString();
 				}
 			}
 			if (formatter == null)
 			{
 				// Every branch except RFC 1123 now ends in an RFC 822 offset, so one of these two
 				// patterns matches.
-				formatter = new java.text.SimpleDateFormat((exifFormat != 0) ? "yyyy:MM:dd HH:mm:ssZ" : "yyyy-MM-dd\'T\'HH:mm:ssZ");
+				formatter = new java.text.SimpleDateFormat(exifFormat ? FORMAT_STRING_EXIF_PLUS_TZ : FORMAT_STRING_ISO_8601);
 			}
 			java.util.Date result = null;
 			try
@@ -149,7 +149,6 @@ namespace com.calvolio.api.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string validUriPath(string path, bool usePureASCII)
 		{
-			int usePure = (usePureASCII) ? 1 : 0;
 			if (path == null)
 			{
 				return null;
@@ -160,13 +159,13 @@ namespace com.calvolio.api.util
 				// toASCIIString also escapes non-ASCII characters, which toString keeps as they
 				// are.
 				java.net.URI validPath = new java.net.URI(null, null, path, null, null);
-				if (usePure != 0)
+				if (usePureASCII)
 				{
 					return validPath.toASCIIString();
 				}
 				return validPath.toString();
 			}
-			catch (java.net.URISyntaxException se)
+			catch (java.net.URISyntaxException)
 			{
 			}
 			return null;
@@ -181,8 +180,7 @@ namespace com.calvolio.api.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string validQueryParamArg(APIRequestParam inputParam, bool preservePercentEncoding)
 		{
-			int num = (preservePercentEncoding) ? 1 : 0;
-			return APIUtils.validQueryParamArg(inputParam, num != 0, false);
+			return APIUtils.validQueryParamArg(inputParam, preservePercentEncoding, false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -194,15 +192,12 @@ namespace com.calvolio.api.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string validQueryParamArgAscii(APIRequestParam inputParam, bool preservePercentEncoding)
 		{
-			int num = (preservePercentEncoding) ? 1 : 0;
-			return APIUtils.validQueryParamArg(inputParam, num != 0, true);
+			return APIUtils.validQueryParamArg(inputParam, preservePercentEncoding, true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string validQueryParamArg(APIRequestParam inputParam, bool preservePercentEncoding, bool usePureASCII)
 		{
-			int usePureA = (usePureASCII) ? 1 : 0;
-			int preservePercent = (preservePercentEncoding) ? 1 : 0;
 			if (inputParam == null)
 			{
 				return null;
@@ -211,7 +206,7 @@ namespace com.calvolio.api.util
 			{
 				java.net.URI validPath = new java.net.URI(null, null, null, inputParam.toQueryString(), null);
 				string uriString;
-				if (usePureA != 0)
+				if (usePureASCII)
 				{
 					uriString = validPath.toASCIIString();
 				}
@@ -219,7 +214,7 @@ namespace com.calvolio.api.util
 				{
 					uriString = validPath.toString();
 				}
-				if (preservePercent != 0)
+				if (preservePercentEncoding)
 				{
 					if (java.lang.String.instancehelper_contains(uriString, "%"))
 					{
@@ -233,7 +228,7 @@ namespace com.calvolio.api.util
 				// present, indexOf returns -1, and adding 1 keeps the whole string.
 				return java.lang.String.instancehelper_substring(uriString, java.lang.String.instancehelper_indexOf(uriString, '?') + 1);
 			}
-			catch (java.net.URISyntaxException se)
+			catch (java.net.URISyntaxException)
 			{
 			}
 			return null;
@@ -258,8 +253,6 @@ namespace com.calvolio.api.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string validQueryParamArgPart(string eachArgPart, bool preservePercentEncoding, bool usePureASCII)
 		{
-			int usePureA = (usePureASCII) ? 1 : 0;
-			int preservePercent = (preservePercentEncoding) ? 1 : 0;
 			// An empty argument part is returned as it is, because URI would yield nothing useful
 			// for it.
 			if (eachArgPart == null || java.lang.String.instancehelper_length(eachArgPart) == 0)
@@ -270,7 +263,7 @@ namespace com.calvolio.api.util
 			{
 				java.net.URI validPath = new java.net.URI(null, null, null, eachArgPart, null);
 				string uriString;
-				if (usePureA != 0)
+				if (usePureASCII)
 				{
 					uriString = validPath.toASCIIString();
 				}
@@ -278,7 +271,7 @@ namespace com.calvolio.api.util
 				{
 					uriString = validPath.toString();
 				}
-				if (preservePercent != 0)
+				if (preservePercentEncoding)
 				{
 					if (java.lang.String.instancehelper_contains(uriString, "%"))
 					{
@@ -287,7 +280,7 @@ namespace com.calvolio.api.util
 				}
 				return java.lang.String.instancehelper_substring(uriString, java.lang.String.instancehelper_indexOf(uriString, '?') + 1);
 			}
-			catch (java.net.URISyntaxException se)
+			catch (java.net.URISyntaxException)
 			{
 			}
 			return null;
@@ -302,8 +295,7 @@ namespace com.calvolio.api.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string validQueryParamArgPart(string inputArgPart, bool preservePercentEncoding)
 		{
-			int num = (preservePercentEncoding) ? 1 : 0;
-			return APIUtils.validQueryParamArgPart(inputArgPart, num != 0, false);
+			return APIUtils.validQueryParamArgPart(inputArgPart, preservePercentEncoding, false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -315,14 +307,12 @@ namespace com.calvolio.api.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string validQueryParamArgPartAscii(string inputArgPart, bool preservePercentEncoding)
 		{
-			int num = (preservePercentEncoding) ? 1 : 0;
-			return APIUtils.validQueryParamArgPart(inputArgPart, num != 0, true);
+			return APIUtils.validQueryParamArgPart(inputArgPart, preservePercentEncoding, true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string validQueryParamsFromList(java.util.List apiRequestArgs, bool usePureASCII)
 		{
-			int usePure = (usePureASCII) ? 1 : 0;
 			// Both a null list and an empty list return null, not an empty string.
 			if (apiRequestArgs == null || apiRequestArgs.size() == 0)
 			{
@@ -333,7 +323,7 @@ namespace com.calvolio.api.util
 			while (iterator.hasNext())
 			{
 				APIRequestParam arg = (APIRequestParam)iterator.next();
-				accumArgParts.append("&").append(APIUtils.validQueryParamArg(arg, true, usePure != 0));
+				accumArgParts.append("&").append(APIUtils.validQueryParamArg(arg, true, usePureASCII));
 			}
 			// Each argument is prefixed with "&", so dropping the first character removes only the
 			// leading separator.
@@ -363,9 +353,9 @@ namespace com.calvolio.api.util
 			{
 				// A leading "?" is removed before encoding and added back afterwards, so the
 				// caller's form is kept.
-				int strLeadingQMark = (java.lang.String.instancehelper_startsWith(queryString, "?")) ? 1 : 0;
-				java.net.URI nestedUri = new java.net.URI(null, null, null, java.lang.String.instancehelper_substring(queryString, (strLeadingQMark != 0) ? 1 : 0), null);
-				java.lang.StringBuilder encodedNestedQueryStr = new java.lang.StringBuilder((strLeadingQMark != 0) ? "?" : "");
+				bool strLeadingQMark = java.lang.String.instancehelper_startsWith(queryString, "?");
+				java.net.URI nestedUri = new java.net.URI(null, null, null, java.lang.String.instancehelper_substring(queryString, strLeadingQMark ? 1 : 0), null);
+				java.lang.StringBuilder encodedNestedQueryStr = new java.lang.StringBuilder(strLeadingQMark ? "?" : "");
 				// The ASCII form is used so that non-ASCII characters in the nested query are
 				// escaped as well.
 				string uriString = nestedUri.toASCIIString();
@@ -376,7 +366,7 @@ namespace com.calvolio.api.util
 				encodedNestedQueryStr.append(java.lang.String.instancehelper_substring(uriString, java.lang.String.instancehelper_indexOf(uriString, '?') + 1));
 				return APIUtils.percentEncodeReservedChars(encodedNestedQueryStr.toString());
 			}
-			catch (java.net.URISyntaxException se)
+			catch (java.net.URISyntaxException)
 			{
 			}
 			return null;
@@ -438,15 +428,13 @@ namespace com.calvolio.api.util
 				return null;
 			}
 			java.lang.StringBuffer sb = new java.lang.StringBuffer();
-			byte[] array = bytes;
-			int num = array.Length;
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < bytes.Length; i++)
 			{
-				sbyte eachByte = (sbyte)array[i];
+				sbyte eachByte = (sbyte)bytes[i];
 				// Adding 256 forces three hex digits, and dropping the first one leaves two digits
 				// with a leading zero. For example, 0x0A gives 266, which is "10a", which becomes
 				// "0a".
-				sb.append(java.lang.String.instancehelper_substring(java.lang.Integer.toString(((int)eachByte & 255) + 256, 16), 1));
+				sb.append(java.lang.String.instancehelper_substring(java.lang.Integer.toString((eachByte & 255) + 256, 16), 1));
 			}
 			return sb.toString();
 		}
@@ -467,11 +455,11 @@ namespace com.calvolio.api.util
 				fis = new java.io.FileInputStream(f);
 				messageDigest = java.security.MessageDigest.getInstance("MD5");
 			}
-			catch (java.io.FileNotFoundException fe)
+			catch (java.io.FileNotFoundException)
 			{
 				return null;
 			}
-			catch (java.security.NoSuchAlgorithmException ne)
+			catch (java.security.NoSuchAlgorithmException)
 			{
 				return null;
 			}
@@ -525,27 +513,27 @@ namespace com.calvolio.api.util
 			// The encoding maps hold regex keys made with Pattern.quote, so characters such as
 			// "$", "?", "+" and "[" match literally in replaceAll. Their replacement values hold
 			// no "$" or backslash, so replaceAll copies them unchanged.
-			java.util.HashMap rule = new java.util.HashMap();
-			rule.put(java.util.regex.Pattern.quote("%25"), "%");
-			APIUtils.PERCENT_SIGN_DECODING_RULE = java.util.Collections.unmodifiableMap(rule);
-			java.util.HashMap rule2 = new java.util.HashMap();
-			rule2.put(java.util.regex.Pattern.quote("%"), "%25");
-			APIUtils.PERCENT_SIGN_ENCODING_RULE = java.util.Collections.unmodifiableMap(rule2);
-			java.util.HashMap rule3 = new java.util.HashMap();
-			rule3.put(java.util.regex.Pattern.quote(","), "%2C");
-			rule3.put(java.util.regex.Pattern.quote(";"), "%3B");
-			rule3.put(java.util.regex.Pattern.quote(":"), "%3A");
-			rule3.put(java.util.regex.Pattern.quote("$"), "%24");
-			rule3.put(java.util.regex.Pattern.quote("&"), "%26");
-			rule3.put(java.util.regex.Pattern.quote("+"), "%2B");
-			rule3.put(java.util.regex.Pattern.quote("="), "%3D");
-			rule3.put(java.util.regex.Pattern.quote("?"), "%3F");
-			rule3.put(java.util.regex.Pattern.quote("/"), "%2F");
-			rule3.put(java.util.regex.Pattern.quote("["), "%5B");
-			rule3.put(java.util.regex.Pattern.quote("]"), "%5D");
-			rule3.put(java.util.regex.Pattern.quote("@"), "%40");
-			rule3.put(java.util.regex.Pattern.quote("#"), "%23");
-			APIUtils.RESERVED_CHAR_ENCODING_RULES = java.util.Collections.unmodifiableMap(rule3);
+			java.util.HashMap decodingRule = new java.util.HashMap();
+			decodingRule.put(java.util.regex.Pattern.quote("%25"), "%");
+			APIUtils.PERCENT_SIGN_DECODING_RULE = java.util.Collections.unmodifiableMap(decodingRule);
+			java.util.HashMap encodingRule = new java.util.HashMap();
+			encodingRule.put(java.util.regex.Pattern.quote("%"), "%25");
+			APIUtils.PERCENT_SIGN_ENCODING_RULE = java.util.Collections.unmodifiableMap(encodingRule);
+			java.util.HashMap reservedRules = new java.util.HashMap();
+			reservedRules.put(java.util.regex.Pattern.quote(","), "%2C");
+			reservedRules.put(java.util.regex.Pattern.quote(";"), "%3B");
+			reservedRules.put(java.util.regex.Pattern.quote(":"), "%3A");
+			reservedRules.put(java.util.regex.Pattern.quote("$"), "%24");
+			reservedRules.put(java.util.regex.Pattern.quote("&"), "%26");
+			reservedRules.put(java.util.regex.Pattern.quote("+"), "%2B");
+			reservedRules.put(java.util.regex.Pattern.quote("="), "%3D");
+			reservedRules.put(java.util.regex.Pattern.quote("?"), "%3F");
+			reservedRules.put(java.util.regex.Pattern.quote("/"), "%2F");
+			reservedRules.put(java.util.regex.Pattern.quote("["), "%5B");
+			reservedRules.put(java.util.regex.Pattern.quote("]"), "%5D");
+			reservedRules.put(java.util.regex.Pattern.quote("@"), "%40");
+			reservedRules.put(java.util.regex.Pattern.quote("#"), "%23");
+			APIUtils.RESERVED_CHAR_ENCODING_RULES = java.util.Collections.unmodifiableMap(reservedRules);
 		}
 	}
 }
