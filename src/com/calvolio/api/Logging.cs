@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using System.Threading;
 using ikvm.@internal;
 using java.lang;
 using java.text;
@@ -85,8 +84,8 @@ namespace com.calvolio.api
 				java.util.Iterator iterator = mLog.iterator();
 				while (iterator.hasNext())
 				{
-					MessageRecord val = (MessageRecord)iterator.next();
-					stringBuilder.append(val.mMsg);
+					MessageRecord messageRecord = (MessageRecord)iterator.next();
+					stringBuilder.append(messageRecord.mMsg);
 				}
 				// Reading empties the log, so each message is returned only once. After close this
 				// returns null.
@@ -126,14 +125,14 @@ namespace com.calvolio.api
 					// Entries stamped before now minus millisAgo are dropped. For example, at now
 					// = 100000 and millisAgo = 5000 the cutoff is 95000, so an entry at 94999 goes
 					// and one at 95000 stays.
-					long num = java.lang.System.currentTimeMillis() - millisAgo;
+					long cutoff = java.lang.System.currentTimeMillis() - millisAgo;
 					// Walking backwards keeps the indices not yet visited valid after a removal.
-					for (int num2 = mLog.size() - 1; num2 >= 0; num2--)
+					for (int i = mLog.size() - 1; i >= 0; i--)
 					{
-						MessageRecord messageRecord = (MessageRecord)mLog.get(num2);
-						if (messageRecord.mMillis < num)
+						MessageRecord messageRecord = (MessageRecord)mLog.get(i);
+						if (messageRecord.mMillis < cutoff)
 						{
-							mLog.remove(num2);
+							mLog.remove(i);
 						}
 					}
 				}
@@ -157,7 +156,7 @@ namespace com.calvolio.api
 			}
 
 			public SimpleFormatter()
-				: this((string)null)
+				: this(null)
 			{
 			}
 
@@ -356,8 +355,7 @@ namespace com.calvolio.api
 		{
 			if (isDisabled())
 			{
-				string s = msgIfDisabled;
-				throw new IllegalStateException(s);
+				throw new IllegalStateException(msgIfDisabled);
 			}
 		}
 
@@ -369,12 +367,10 @@ namespace com.calvolio.api
 			{
 				return NULL_LOGGER;
 			}
-			object obj = sLoggerMap.get(loggerName);
-			Logger logger = ((obj is Logger) ? ((Logger)obj) : null);
+			Logger logger = sLoggerMap.get(loggerName) as Logger;
 			if (logger == null)
 			{
-				string s = new java.lang.StringBuilder().append("Invalid logger name: ").append(loggerName).toString();
-				throw new IllegalArgumentException(s);
+				throw new IllegalArgumentException(new java.lang.StringBuilder().append("Invalid logger name: ").append(loggerName).toString());
 			}
 			return logger;
 		}
@@ -384,8 +380,7 @@ namespace com.calvolio.api
 			failOnDisabled("Must enable logging before adding handlers.");
 			if (handler == null)
 			{
-				string s = "Invalid Handler: can't be null.";
-				throw new IllegalArgumentException(s);
+				throw new IllegalArgumentException("Invalid Handler: can't be null.");
 			}
 			Logger logger = getLogger(loggerName);
 			if (formatter != null)
@@ -401,11 +396,9 @@ namespace com.calvolio.api
 
 		public static void enableLogging(Level initialLevel)
 		{
-			Class clazz = ClassLiteral<Logging>.Value;
-			// Monitor is reentrant, so the public enable and disable methods can call one another
+			// The lock is reentrant, so the public enable and disable methods can call one another
 			// while holding this lock.
-			Monitor.Enter(clazz);
-			try
+			lock (ClassLiteral<Logging>.Value)
 			{
 				sLastInitialLoggingLevel = initialLevel;
 				if (isDisabled())
@@ -414,16 +407,12 @@ namespace com.calvolio.api
 					// level is applied only on the first enable; later calls just remember the
 					// level.
 					API_LOGGER = createLogger(ROOT, false, sLastInitialLoggingLevel);
-					Logger logger = createChildLogger(VALIDATION);
-					Logger logger2 = createChildLogger(TIMING);
-					Logger logger3 = createChildLogger(NET);
-					Logger logger4 = createChildLogger(OAUTH);
-					ALL_LOGGERS = new Logger[5] { API_LOGGER, logger, logger2, logger3, logger4 };
+					Logger validationLogger = createChildLogger(VALIDATION);
+					Logger timingLogger = createChildLogger(TIMING);
+					Logger netLogger = createChildLogger(NET);
+					Logger oauthLogger = createChildLogger(OAUTH);
+					ALL_LOGGERS = new Logger[5] { API_LOGGER, validationLogger, timingLogger, netLogger, oauthLogger };
 				}
-			}
-			finally
-			{
-				Monitor.Exit(clazz);
 			}
 		}
 
@@ -452,18 +441,12 @@ namespace com.calvolio.api
 
 		public static void enableLogging(Level level, Handler handler)
 		{
-			Class clazz = ClassLiteral<Logging>.Value;
-			Monitor.Enter(clazz);
-			try
+			lock (ClassLiteral<Logging>.Value)
 			{
 				enableLogging(level);
 				// The handler must not be null. It gets the same level as the loggers.
 				handler.setLevel(level);
 				addHandlerToLogger(ROOT, handler);
-			}
-			finally
-			{
-				Monitor.Exit(clazz);
 			}
 		}
 
@@ -486,9 +469,7 @@ namespace com.calvolio.api
 
 		public static void disableDataValidationLogging()
 		{
-			Class clazz = ClassLiteral<Logging>.Value;
-			Monitor.Enter(clazz);
-			try
+			lock (ClassLiteral<Logging>.Value)
 			{
 				if (!isDisabled())
 				{
@@ -496,10 +477,6 @@ namespace com.calvolio.api
 					removeHandlerFromLogger(VALIDATION, mValidationHandler);
 					mValidationHandler = null;
 				}
-			}
-			finally
-			{
-				Monitor.Exit(clazz);
 			}
 		}
 
@@ -520,7 +497,7 @@ namespace com.calvolio.api
 		{
 			if (logger != null)
 			{
-				logger.log(level, msg, (object[])@params);
+				logger.log(level, msg, @params);
 			}
 		}
 
@@ -536,7 +513,7 @@ namespace com.calvolio.api
 		{
 			if (logger != null)
 			{
-				logger.logp(level, sourceClass, sourceMethod, msg, (object[])@params);
+				logger.logp(level, sourceClass, sourceMethod, msg, @params);
 			}
 		}
 
@@ -546,23 +523,22 @@ namespace com.calvolio.api
 			{
 				return "";
 			}
-			object obj = sLoggerShortNames.get(loggerName);
-			string text = (string)((obj is string) ? obj : null);
-			if (text == null)
+			string shortName = sLoggerShortNames.get(loggerName) as string;
+			if (shortName == null)
 			{
 				if (String.instancehelper_startsWith(loggerName, ROOT + "."))
 				{
-					text = String.instancehelper_substring(loggerName, String.instancehelper_length(ROOT) + 1);
+					shortName = String.instancehelper_substring(loggerName, String.instancehelper_length(ROOT) + 1);
 				}
 				else
 				{
-					text = loggerName;
+					shortName = loggerName;
 				}
 				// Names under ROOT lose the prefix: ROOT + ".net.oauth" becomes "net.oauth". Other
 				// names are kept whole. Each result is cached per name.
-				sLoggerShortNames.put(loggerName, text);
+				sLoggerShortNames.put(loggerName, shortName);
 			}
-			return text;
+			return shortName;
 		}
 
 		private Logging()
@@ -572,11 +548,8 @@ namespace com.calvolio.api
 		public static void setLevel(Level newLevel)
 		{
 			failOnDisabled("Must enable logging before setting logging level.");
-			Logger[] array = ALL_LOGGERS;
-			int num = array.Length;
-			for (int i = 0; i < num; i++)
+			foreach (Logger logger in ALL_LOGGERS)
 			{
-				Logger logger = array[i];
 				if (Object.instancehelper_equals(logger, API_LOGGER))
 				{
 					logger.setLevel(newLevel);
@@ -609,9 +582,7 @@ namespace com.calvolio.api
 
 		public static void enableDataValidationLogging()
 		{
-			Class clazz = ClassLiteral<Logging>.Value;
-			Monitor.Enter(clazz);
-			try
+			lock (ClassLiteral<Logging>.Value)
 			{
 				if (isDisabled())
 				{
@@ -631,10 +602,6 @@ namespace com.calvolio.api
 					// Re-enabling keeps the handler but drops the messages collected so far.
 					mValidationHandler.flush();
 				}
-			}
-			finally
-			{
-				Monitor.Exit(clazz);
 			}
 		}
 
@@ -658,53 +625,33 @@ namespace com.calvolio.api
 
 		public static void enableVerboseLoggingToConsole()
 		{
-			Class clazz = ClassLiteral<Logging>.Value;
-			Monitor.Enter(clazz);
-			try
+			lock (ClassLiteral<Logging>.Value)
 			{
 				ConsoleHandler consoleHandler = new ConsoleHandler();
 				consoleHandler.setLevel(Level.ALL);
 				enableLogging(Level.ALL, consoleHandler);
 			}
-			finally
-			{
-				Monitor.Exit(clazz);
-			}
 		}
 
 		public static void enableLogging(Handler handler)
 		{
-			Class clazz = ClassLiteral<Logging>.Value;
-			Monitor.Enter(clazz);
-			try
+			lock (ClassLiteral<Logging>.Value)
 			{
 				enableLogging(sLastInitialLoggingLevel, handler);
-			}
-			finally
-			{
-				Monitor.Exit(clazz);
 			}
 		}
 
 		public static void enableLogging()
 		{
-			Class clazz = ClassLiteral<Logging>.Value;
-			Monitor.Enter(clazz);
-			try
+			lock (ClassLiteral<Logging>.Value)
 			{
 				enableLogging(sLastInitialLoggingLevel);
-			}
-			finally
-			{
-				Monitor.Exit(clazz);
 			}
 		}
 
 		public static void disableLogging()
 		{
-			Class clazz = ClassLiteral<Logging>.Value;
-			Monitor.Enter(clazz);
-			try
+			lock (ClassLiteral<Logging>.Value)
 			{
 				if (!isDisabled())
 				{
@@ -716,10 +663,6 @@ namespace com.calvolio.api
 					sLoggerMap.clear();
 					ALL_LOGGERS = null;
 				}
-			}
-			finally
-			{
-				Monitor.Exit(clazz);
 			}
 		}
 
