@@ -26,27 +26,26 @@ namespace com.calvolio.api
 				// silently dropping one.
 				if (APIUri.Builder.getTypeName(builder) != null || APIUri.Builder.getKey(builder) != null || APIUri.Builder.getAction(builder) != null)
 				{
-					string text = "APIUri can either specify a Url, or type[/key][/action], but not both.";
-					throw new java.lang.IllegalArgumentException(text);
+					throw new java.lang.IllegalArgumentException("APIUri can either specify a Url, or type[/key][/action], but not both.");
 				}
-				bool flag = APIUri.Builder.isTreatAsAbsolute(builder);
-				if (flag && java.lang.String.instancehelper_startsWith(java.lang.String.instancehelper_trim(APIUri.Builder.getUrl(builder)), "/"))
+				bool treatAsAbsolute = APIUri.Builder.isTreatAsAbsolute(builder);
+				if (treatAsAbsolute && java.lang.String.instancehelper_startsWith(java.lang.String.instancehelper_trim(APIUri.Builder.getUrl(builder)), "/"))
 				{
 					// A leading-slash absolute url is rewritten onto the config base, so the check
 					// below sees the full address; the flag read earlier stays true.
 					builder.setAbsoluteUrl(sb.append(APIUri.Builder.getUrl(builder)).toString());
 				}
-				string text2 = java.lang.String.instancehelper_toLowerCase(APIUri.Builder.getUrl(builder));
+				string lowerUrl = java.lang.String.instancehelper_toLowerCase(APIUri.Builder.getUrl(builder));
 				// Absolute urls and any http(s) or protocol-relative address on a calvolio .com or
 				// .net host are kept as given, without the API version segment.
-				if (flag || java.lang.String.instancehelper_matches(text2, CALVOLIO_URI_MATCH_REGEXP))
+				if (treatAsAbsolute || java.lang.String.instancehelper_matches(lowerUrl, CALVOLIO_URI_MATCH_REGEXP))
 				{
 					this.mUriString = APIUri.Builder.getUrl(builder);
 					return;
 				}
 				// A path already starting with /api/ and a lowercase letter or digit is joined to
 				// the base unchanged, so no version segment is added twice.
-				if (java.lang.String.instancehelper_matches(text2, CALVOLIO_ABS_REL_URI_MATCH_REGEXP))
+				if (java.lang.String.instancehelper_matches(lowerUrl, CALVOLIO_ABS_REL_URI_MATCH_REGEXP))
 				{
 					this.mUriString = baseUriForConfig + APIUri.Builder.getUrl(builder);
 					return;
@@ -134,14 +133,14 @@ namespace com.calvolio.api
 				}
 				try
 				{
-					java.net.URI uRI = new java.net.URI(this.mUriString);
-					this.mUriStringAscii = uRI.toASCIIString();
+					java.net.URI uri = new java.net.URI(this.mUriString);
+					this.mUriStringAscii = uri.toASCIIString();
 				}
-				catch (java.net.URISyntaxException ex2)
+				catch (java.net.URISyntaxException ex)
 				{
 					Logging.logMessage(Logging.NET, "APIUri", "getAsciiUriString()", Logging.ERROR, "Failed to create URI from provided UriString... error:{0}", new string[]
 					{
-						ex2.getMessage()
+						ex.getMessage()
 					});
 				}
 			}
@@ -198,13 +197,11 @@ namespace com.calvolio.api
 				this.action = null;
 				if (config == null)
 				{
-					string text = "APIUri.Builder Config argument can not be null";
-					throw new java.lang.IllegalArgumentException(text);
+					throw new java.lang.IllegalArgumentException("APIUri.Builder Config argument can not be null");
 				}
 				if (api == null)
 				{
-					string text2 = "APIUri.Builder CalvoLioApi argument can not be null";
-					throw new java.lang.IllegalArgumentException(text2);
+					throw new java.lang.IllegalArgumentException("APIUri.Builder CalvoLioApi argument can not be null");
 				}
 				this.config = config;
 				this.api = api;
@@ -258,18 +255,16 @@ namespace com.calvolio.api
 			{
 				if (url == null || action == null)
 				{
-					string text = "APIUri.Builder adding action to url- both must be non-null";
-					throw new java.lang.IllegalArgumentException(text);
+					throw new java.lang.IllegalArgumentException("APIUri.Builder adding action to url- both must be non-null");
 				}
 				if (url.IndexOf('!') >= 0)
 				{
-					string text2 = "APIUri.Builder adding action to url- url appears to already contains action";
-					throw new java.lang.IllegalArgumentException(text2);
+					throw new java.lang.IllegalArgumentException("APIUri.Builder adding action to url- url appears to already contains action");
 				}
-				int num = url.IndexOf('?');
-				if (num >= 0)
+				int queryStart = url.IndexOf('?');
+				if (queryStart >= 0)
 				{
-					return url.Substring(0, num) + "!" + action + url.Substring(num);
+					return url.Substring(0, queryStart) + "!" + action + url.Substring(queryStart);
 				}
 				return url + "!" + action;
 			}
