@@ -17,7 +17,7 @@ public class LibraryTests
 	public void ConfigCopies()
 	{
 		Config config = new Config("key", "secret").setAPIVersion(APIVersion.V2).setAccessLevel(CalvoLioApi.AccessLevel.FULL)
-			.setPermissions(CalvoLioApi.Permissions.MODIFY).setUseHttps(false).setUserAgent("agent/1").setSignatureType(SignatureType.bx)
+			.setPermissions(CalvoLioApi.Permissions.MODIFY).setUseHttps(false).setUserAgent("agent/1").setSignatureType(SignatureType.QueryString)
 			.setOAuthTimestampOffset(5).setOAuthAccessToken("tok", "tsecret");
 		Assert.True(config.accessTokenIsEquivalent("tok", "tsecret"));
 		Assert.False(config.accessTokenIsEquivalent("tok", null));

@@ -10,7 +10,7 @@ namespace org.scribe.builder
 	{
 		private Api api;
 		private string key, secret;
-		private SignatureType type = SignatureType.bw;
+		private SignatureType type = SignatureType.Header;
 
 		public ServiceBuilder provider(Api api) { this.api = api; return this; }
 		public ServiceBuilder apiKey(string key) { this.key = key; return this; }

@@ -1,4 +1,4 @@
-// Stand-in for Scribe's Verb and SignatureType (org.scribe.model); the callers name the signature types bw (Authorization header) and bx (query string).
+// Stand-in for Scribe's Verb and SignatureType (org.scribe.model): the signature goes in the Authorization header or in the query string.
 namespace org.scribe.model
 {
 	public sealed class Verb : java.lang.Enum
@@ -9,7 +9,7 @@ namespace org.scribe.model
 
 	public sealed class SignatureType
 	{
-		public static readonly SignatureType bw = new SignatureType(), bx = new SignatureType();
+		public static readonly SignatureType Header = new SignatureType(), QueryString = new SignatureType();
 		private SignatureType() { }
 	}
 }

@@ -36,9 +36,9 @@ namespace com.calvolio.api
 				80, 103, 104, 104, 104
 			})]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public UnsignedConfig(com.calvolio.api.Config b, com.calvolio.api.Config fromConfig) : base(fromConfig, null)
+			public UnsignedConfig(com.calvolio.api.Config outerConfig, com.calvolio.api.Config fromConfig) : base(fromConfig, null)
 			{
-				this.outerConfig = b;
+				this.outerConfig = outerConfig;
 				// This clears the token and OAuth config on the copy, after the base constructor has
 				// copied them from fromConfig.
 				com.calvolio.api.Config.accessSetOAuthAccessToken(this, null);
@@ -96,9 +96,9 @@ namespace com.calvolio.api
 				107, 103, 106
 			})]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public UnmodifiableConfig(com.calvolio.api.Config b, com.calvolio.api.Config fromConfig) : base(fromConfig, null)
+			public UnmodifiableConfig(com.calvolio.api.Config outerConfig, com.calvolio.api.Config fromConfig) : base(fromConfig, null)
 			{
-				this.outerConfig = b;
+				this.outerConfig = outerConfig;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -335,14 +335,14 @@ namespace com.calvolio.api
 			}
 			if (this.useCalvoLioDevServer())
 			{
-				// ct() and cq() are called just before the matching constructor, and that order is
-				// kept.
-				CalvoLioDevServerApi.ct();
+				// Each __clinit() runs its class's static initializer just before the matching
+				// constructor, and that order is kept.
+				CalvoLioDevServerApi.__clinit();
 				Config.sApiInstance = new CalvoLioDevServerApi(this.mAPIVersion, accessLevel, permissions);
 			}
 			else
 			{
-				CalvoLioApi.cq();
+				CalvoLioApi.__clinit();
 				Config.sApiInstance = new CalvoLioApi(this.mAPIVersion, accessLevel, permissions);
 			}
 			return Config.sApiInstance;
@@ -451,9 +451,9 @@ namespace com.calvolio.api
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual com.calvolio.api.Config setSignatureType(SignatureType type)
 		{
-			// Only bx clears the header flag. Any other type, including null, sets it back to
+			// Only QueryString clears the header flag. Any other type, including null, sets it back to
 			// true.
-			if (type == SignatureType.bx)
+			if (type == SignatureType.QueryString)
 			{
 				this.mOauthSignatureInAuthHeader = false;
 			}
@@ -523,8 +523,8 @@ namespace com.calvolio.api
 				ServiceBuilder builder;
 				try
 				{
-					// bw is chosen when the header flag is set, and bx otherwise.
-					builder = new ServiceBuilder().provider(api).apiKey(this.mApiKey).apiSecret(this.mApiSecret).signatureType(this.mOauthSignatureInAuthHeader ? SignatureType.bw : SignatureType.bx);
+					// Header is chosen when the header flag is set, and QueryString otherwise.
+					builder = new ServiceBuilder().provider(api).apiKey(this.mApiKey).apiSecret(this.mApiSecret).signatureType(this.mOauthSignatureInAuthHeader ? SignatureType.Header : SignatureType.QueryString);
 				}
 				catch (OAuthException ex)
 				{
@@ -556,9 +556,9 @@ namespace com.calvolio.api
 		{
 			if (this.mOAuthConfig == null)
 			{
-				// Built lazily with the "oob" callback and signature type bx, whatever the header
+				// Built lazily with the "oob" callback and signature type QueryString, whatever the header
 				// flag is.
-				this.mOAuthConfig = new OAuthConfig(this.mApiKey, this.mApiSecret, "oob", SignatureType.bx, null, null);
+				this.mOAuthConfig = new OAuthConfig(this.mApiKey, this.mApiSecret, "oob", SignatureType.QueryString, null, null);
 			}
 			return this.mOAuthConfig;
 		}
@@ -582,7 +582,7 @@ namespace com.calvolio.api
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Modifiers(Modifiers.Synthetic)]
 		[LineNumberTable(40)]
-		internal Config(Config b, Config.AccessMarker marker) : this(b)
+		internal Config(Config fromConfig, Config.AccessMarker marker) : this(fromConfig)
 		{
 		}
 
@@ -601,21 +601,21 @@ namespace com.calvolio.api
 			108, 108, 108, 108
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private Config(Config b) : this(b.mApiKey, b.mApiSecret)
+		private Config(Config fromConfig) : this(fromConfig.mApiKey, fromConfig.mApiSecret)
 		{
-			this.mAPIVersion = b.mAPIVersion;
-			this.mAccessLevel = b.mAccessLevel;
-			this.mPermissions = b.mPermissions;
+			this.mAPIVersion = fromConfig.mAPIVersion;
+			this.mAccessLevel = fromConfig.mAccessLevel;
+			this.mPermissions = fromConfig.mPermissions;
 			// The token is copied into a new Token, so later changes to the source token field do
 			// not affect this copy.
-			this.mOAuthAccessToken = (b.mOAuthAccessToken != null) ? new Token(b.mOAuthAccessToken.getToken(), b.mOAuthAccessToken.getSecret()) : null;
-			this.mOAuthConfig = b.mOAuthConfig;
-			this.mService = b.mService;
-			this.mUserAgent = b.mUserAgent;
-			this.mDefaultTimestampOffset = b.mDefaultTimestampOffset;
-			this.mUseHttps = b.mUseHttps;
-			this.mUseCalvoLioDevServer = b.mUseCalvoLioDevServer;
-			this.mOauthSignatureInAuthHeader = b.mOauthSignatureInAuthHeader;
+			this.mOAuthAccessToken = (fromConfig.mOAuthAccessToken != null) ? new Token(fromConfig.mOAuthAccessToken.getToken(), fromConfig.mOAuthAccessToken.getSecret()) : null;
+			this.mOAuthConfig = fromConfig.mOAuthConfig;
+			this.mService = fromConfig.mService;
+			this.mUserAgent = fromConfig.mUserAgent;
+			this.mDefaultTimestampOffset = fromConfig.mDefaultTimestampOffset;
+			this.mUseHttps = fromConfig.mUseHttps;
+			this.mUseCalvoLioDevServer = fromConfig.mUseCalvoLioDevServer;
+			this.mOauthSignatureInAuthHeader = fromConfig.mOauthSignatureInAuthHeader;
 		}
 
 		internal virtual string getApiKey()
@@ -644,11 +644,11 @@ namespace com.calvolio.api
 			return (this.mUserAgent != null) ? this.mUserAgent : "com.calvolio.api/1.0 CalvoLio Java clientlib";
 		}
 
-		internal static void alwaysUseCalvoLioDevServer(bool b)
+		internal static void alwaysUseCalvoLioDevServer(bool useDevServer)
 		{
 			// Affects only Configs constructed after this call, plus the check in
 			// useCalvoLioDevServer, which reads it live.
-			Config.sDefaultToDevServer = b;
+			Config.sDefaultToDevServer = useDevServer;
 		}
 
 		[Modifiers(Modifiers.Static | Modifiers.Synthetic)]

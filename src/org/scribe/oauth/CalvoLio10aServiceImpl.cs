@@ -71,7 +71,7 @@ namespace org.scribe.oauth
 			string signature = signer.getSignature(baseString, mConfig.getApiSecret(), token == null ? "" : token.getSecret());
 			mConfig.log("signature is: " + signature);
 			request.addOAuthParameter("oauth_signature", signature);
-			if (mConfig.getSignatureType() == SignatureType.bx)
+			if (mConfig.getSignatureType() == SignatureType.QueryString)
 			{
 				mConfig.log("appending signature to the query string");
 				foreach (var e in ParameterList.entries(request.getOauthParameters()))

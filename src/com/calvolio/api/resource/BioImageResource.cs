@@ -62,7 +62,7 @@ namespace com.calvolio.api.resource
 
 		static BioImageResource()
 		{
-			ImageResource.iu();
+			ImageResource.__clinit();
 		}
 	}
 }

@@ -489,7 +489,7 @@ namespace com.calvolio.api.resource
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void iu()
+		public static void __clinit()
 		{
 		}
 

@@ -35,7 +35,7 @@ namespace org.scribe.builder.api
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        public static void cq()
+        public static void __clinit()
         {
         }
 

@@ -12,7 +12,7 @@ namespace org.scribe.builder.api
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void ct()
+		public static new void __clinit()
 		{
 		}
 		
@@ -51,7 +51,7 @@ namespace org.scribe.builder.api
 		[LineNumberTable(new byte[] { 159, 136, 133, 108 })]
 		static CalvoLioDevServerApi()
 		{
-			org.scribe.builder.api.CalvoLioApi.cq();
+			org.scribe.builder.api.CalvoLioApi.__clinit();
 			// The upload URI is overridden once, when the type is first initialized, and it
 			// applies through the base class rather than per instance.
 			org.scribe.builder.api.CalvoLioApi.overrideUploadUri(CALVOLIO_DEV_SERVER_UPLOAD_URI);
