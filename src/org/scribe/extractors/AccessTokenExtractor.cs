@@ -8,6 +8,6 @@ namespace org.scribe.extractors
 	/// </summary>
 	public interface AccessTokenExtractor
 	{
-		org.scribe.model.Token extract(string str);
+		org.scribe.model.Token extract(string response);
 	}
 }

@@ -15,7 +15,7 @@ namespace org.scribe.extractors
 
     private void checkPreconditions(OAuthRequest request)
     {
-      Preconditions.checkNotNull((object) request, "Cannot extract base string from null object");
+      Preconditions.checkNotNull(request, "Cannot extract base string from null object");
       if (request.getOauthParameters() != null && request.getOauthParameters().size() > 0)
         return;
       throw new OAuthParametersMissingException(request);
@@ -30,8 +30,8 @@ namespace org.scribe.extractors
       Map oauthParameters = request.getOauthParameters();
       // Drops any existing signature so that re-signing a request never feeds the old signature
       // into the new base string.
-      if (oauthParameters != null && oauthParameters.containsKey((object) "oauth_signature"))
-        oauthParameters.remove((object) "oauth_signature");
+      if (oauthParameters != null && oauthParameters.containsKey("oauth_signature"))
+        oauthParameters.remove("oauth_signature");
       parameters.addAll(new ScribeParameterListWrapper(oauthParameters));
       // All parameter sources go through one sort, so their order of arrival does not affect the
       // result.
@@ -44,7 +44,7 @@ namespace org.scribe.extractors
       if (!(request is APIRequest))
         return base.extract(request);
       APIRequest apiRequest = (APIRequest) request;
-      this.checkPreconditions((OAuthRequest) apiRequest);
+      this.checkPreconditions(apiRequest);
       // Builds the string from verb, URL and parameters, each percent-encoded and joined by '&'.
       return java.lang.String.format(AMPERSAND_SEPARATED_STRING, new object[] { OAuthEncoder.encode(request.getVerb().name()), OAuthEncoder.encode(request.getSanitizedUrl()), this.getSortedAndEncodedParams(apiRequest) });
     }

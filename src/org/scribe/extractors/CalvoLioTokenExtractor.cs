@@ -26,9 +26,9 @@ namespace org.scribe.extractors
 
     private string extractIfPresent(string response, Pattern regex)
     {
-      Matcher matcher = regex.matcher((java.lang.CharSequence) response);
+      Matcher matcher = regex.matcher(response);
       if (!matcher.find() || matcher.groupCount() < 1)
-        return (string) null;
+        return null;
       else
         return OAuthEncoder.decode(matcher.group(1));
     }

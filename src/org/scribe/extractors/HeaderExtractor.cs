@@ -8,6 +8,6 @@ namespace org.scribe.extractors
 	/// </summary>
 	public interface HeaderExtractor
 	{
-		string extract(org.scribe.model.OAuthRequest oar);
+		string extract(org.scribe.model.OAuthRequest request);
 	}
 }

@@ -8,7 +8,7 @@ namespace org.scribe.services
 	/// </summary>
 	public interface SignatureService
 	{
-		string getSignature(string str1, string str2, string str3);
+		string getSignature(string baseString, string apiSecret, string tokenSecret);
 
 		string getSignatureMethod();
 	}
