@@ -310,7 +310,7 @@ namespace com.calvolio.api.resource
 				switch (v)
 				{
 					case null: ok = put(key, null); break;
-					case string s: ok = @set(key, s); break;
+					case string s: ok = set(key, s); break;
 					case java.lang.Boolean b: ok = setBoolean(key, b); break;
 					case bool b: ok = setBoolean(key, java.lang.Boolean.valueOf(b)); break;
 					case Date d: ok = setDate(key, d); break;
@@ -330,7 +330,7 @@ namespace com.calvolio.api.resource
 			return allSet;
 		}
 
-		public virtual bool @set(string key, string value)
+		public virtual bool set(string key, string value)
 		{
 			return put(key, value);
 		}

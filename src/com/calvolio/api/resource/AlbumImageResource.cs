@@ -51,24 +51,24 @@ namespace com.calvolio.api.resource
 		// must stay in step with readObject.
 		[Throws(new string[] { "java.io.IOException" })]
 		[LineNumberTable(new byte[] { 3, 105 })]
-		private void writeObject(ObjectOutputStream b)
+		private void writeObject(ObjectOutputStream stream)
 		{
-			resourceWriteObject(b);
+			resourceWriteObject(stream);
 		}
 
 		[Throws(new string[] { "java.io.IOException", "java.lang.ClassNotFoundException" })]
 		[LineNumberTable(new byte[] { 6, 105 })]
-		private void readObject(ObjectInputStream b)
+		private void readObject(ObjectInputStream stream)
 		{
-			resourceReadObject(b);
+			resourceReadObject(stream);
 		}
 
 		// Lets an instance be passed where the IKVM Serializable type is expected.
 		[HideFromJava]
-		public static implicit operator Serializable(AlbumImageResource b)
+		public static implicit operator Serializable(AlbumImageResource resource)
 		{
 			Serializable result;
-			result.__n419d09ce27d40ccf8a2fb2a7 = b;
+			result.__ref = resource;
 			return result;
 		}
 	}

@@ -51,14 +51,13 @@ namespace com.calvolio.api.resource
 		{
 			if (userNickName == null)
 			{
-				string s = "AlbumResource requires non-null user nickName!";
-				throw new java.lang.IllegalArgumentException(s);
+				throw new java.lang.IllegalArgumentException("AlbumResource requires non-null user nickName!");
 			}
 			HashMap hashMap = new HashMap();
-			((Map)hashMap).put(NEW_RESOURCE_USER_NICKNAME_KEY, userNickName);
+			hashMap.put(NEW_RESOURCE_USER_NICKNAME_KEY, userNickName);
 			if (folderPath != null)
 			{
-				((Map)hashMap).put(NEW_RESOURCE_FOLDER_PATH_KEY, folderPath);
+				hashMap.put(NEW_RESOURCE_FOLDER_PATH_KEY, folderPath);
 			}
 			setPOSTUri(config, hashMap);
 		}
@@ -68,7 +67,7 @@ namespace com.calvolio.api.resource
 		[Throws(new string[] { "com.calvolio.api.exceptions.APIException" })]
 		[Signature("(Lcom/calvolio/api/Config;Ljava/lang/String;Ljava/util/Map<Ljava/lang/String;Ljava/lang/String;>;Ljava/util/List<Lcom/calvolio/api/APIRequestParam;>;)V")]
 		[LineNumberTable(new byte[] { 9, 119 })]
-		public AlbumResource(Config config, string albumKey, Map customHeaders, List customParams) : base(config, new APIRequest.BuilderWithType("album", albumKey), customHeaders, customParams)
+		public AlbumResource(Config config, string albumKey, Map customHeaders, List customParams) : base(config, new APIRequest.BuilderWithType(API_TYPE, albumKey), customHeaders, customParams)
 		{
 		}
 
@@ -87,7 +86,7 @@ namespace com.calvolio.api.resource
 		// evaluated first, so a null folder fails in failOnNullResource before the nickname check
 		// runs.
 		[LineNumberTable(new byte[] { 16, 105, 47, 135 })]
-		public AlbumResource(Config config, string userNickName, Resource parentFolder) : this(config, userNickName, Utils.failOnNullResource(parentFolder, "AlbumResource requires non-null FolderResource!").get("UrlPath"))
+		public AlbumResource(Config config, string userNickName, Resource parentFolder) : this(config, userNickName, Utils.failOnNullResource(parentFolder, "AlbumResource requires non-null FolderResource!").get(FolderResource.URL_PATH))
 		{
 		}
 
@@ -107,25 +106,25 @@ namespace com.calvolio.api.resource
 		// read back exactly what this writes.
 		[Throws(new string[] { "java.io.IOException" })]
 		[LineNumberTable(new byte[] { 44, 122, 105 })]
-		private void writeObject(ObjectOutputStream b)
+		private void writeObject(ObjectOutputStream stream)
 		{
 			Logging.logMessage(Logging.ROOT, Logging.VERBOSE, "com.calvolio.android.TIMING- in AlbumResource writeObject!", new string[0]);
-			resourceWriteObject(b);
+			resourceWriteObject(stream);
 		}
 
 		[Throws(new string[] { "java.io.IOException", "java.lang.ClassNotFoundException" })]
 		[LineNumberTable(new byte[] { 48, 122, 105 })]
-		private void readObject(ObjectInputStream b)
+		private void readObject(ObjectInputStream stream)
 		{
 			Logging.logMessage(Logging.ROOT, Logging.VERBOSE, "com.calvolio.android.TIMING- in AlbumResource readObject!", new string[0]);
-			resourceReadObject(b);
+			resourceReadObject(stream);
 		}
 
 		[HideFromJava]
-		public static implicit operator Serializable(AlbumResource b)
+		public static implicit operator Serializable(AlbumResource resource)
 		{
 			Serializable result;
-			result.__n419d09ce27d40ccf8a2fb2a7 = b;
+			result.__ref = resource;
 			return result;
 		}
 	}

@@ -21,7 +21,7 @@ namespace com.calvolio.api.resource
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void it()
+		public static new void __clinit()
 		{
 		}
 
@@ -50,14 +50,14 @@ namespace com.calvolio.api.resource
 
 		// Serialization is handed to the shared resource routines so the stream layout matches the
 		// base class.
-		private void writeObject(ObjectOutputStream objectoutputstream)
+		private void writeObject(ObjectOutputStream stream)
 		{
-			base.resourceWriteObject(objectoutputstream);
+			base.resourceWriteObject(stream);
 		}
 
-		private void readObject(ObjectInputStream objectinputstream)
+		private void readObject(ObjectInputStream stream)
 		{
-			base.resourceReadObject(objectinputstream);
+			base.resourceReadObject(stream);
 		}
 
 		static BioImageResource()

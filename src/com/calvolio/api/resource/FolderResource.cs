@@ -37,7 +37,7 @@ namespace com.calvolio.api.resource
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void jk()
+		public static void __clinit()
 		{
 		}
 
@@ -60,19 +60,19 @@ namespace com.calvolio.api.resource
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new string[] { "java.io.IOException" })]
 		[LineNumberTable(new byte[] { 76, 122, 105 })]
-		private void writeObject(java.io.ObjectOutputStream b)
+		private void writeObject(java.io.ObjectOutputStream stream)
 		{
 			Logging.logMessage(Logging.ROOT, Logging.VERBOSE, "com.calvolio.android.TIMING- in FolderResource writeObject!", new string[0]);
-			((APIResource)this).resourceWriteObject(b);
+			resourceWriteObject(stream);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new string[] { "java.io.IOException", "java.lang.ClassNotFoundException" })]
 		[LineNumberTable(new byte[] { 80, 122, 105 })]
-		private void readObject(java.io.ObjectInputStream b)
+		private void readObject(java.io.ObjectInputStream stream)
 		{
 			Logging.logMessage(Logging.ROOT, Logging.VERBOSE, "com.calvolio.android.TIMING- in FolderResource readObject!", new string[0]);
-			((APIResource)this).resourceReadObject(b);
+			resourceReadObject(stream);
 		}
 
 		// Creates a new folder to be sent by POST. The nickname is required; a null folderPath
@@ -85,16 +85,15 @@ namespace com.calvolio.api.resource
 		{
 			if (userNickName == null)
 			{
-				string @string = "FolderResource requires non-null user nickName!";
-				throw new java.lang.IllegalArgumentException(@string);
+				throw new java.lang.IllegalArgumentException("FolderResource requires non-null user nickName!");
 			}
 			// The name is stored as a field before the POST URI is built from the parameter map.
-			@set("Name", newFolderName);
+			set(NAME, newFolderName);
 			java.util.HashMap hashMap = new java.util.HashMap();
-			((java.util.Map)hashMap).put((object)NEW_RESOURCE_USER_NICKNAME_KEY, (object)userNickName);
+			hashMap.put(NEW_RESOURCE_USER_NICKNAME_KEY, userNickName);
 			if (folderPath != null)
 			{
-				((java.util.Map)hashMap).put((object)NEW_RESOURCE_FOLDER_PATH_KEY, (object)folderPath);
+				hashMap.put(NEW_RESOURCE_FOLDER_PATH_KEY, folderPath);
 			}
 			setPOSTUri(config, hashMap);
 		}
@@ -103,7 +102,7 @@ namespace com.calvolio.api.resource
 		[Throws(new string[] { "com.calvolio.api.exceptions.APIException" })]
 		[LineNumberTable(new byte[] { 22, 109 })]
 		public FolderResource(Config config, string userNickName, string folderPath)
-			: this(config, userNickName, folderPath, (java.util.Map)null, (java.util.List)null)
+			: this(config, userNickName, folderPath, null, null)
 		{
 		}
 
@@ -114,7 +113,7 @@ namespace com.calvolio.api.resource
 		[Signature("(Lcom/calvolio/api/Config;Ljava/lang/String;Ljava/lang/String;Ljava/util/Map<Ljava/lang/String;Ljava/lang/String;>;Ljava/util/List<Lcom/calvolio/api/APIRequestParam;>;)V")]
 		[LineNumberTable(new byte[] { 26, 127, 14 })]
 		public FolderResource(Config config, string userNickName, string folderPath, java.util.Map customHeaders, java.util.List customParams)
-			: base(config, (APIRequest.Builder)new APIRequest.BuilderWithType("folder/user/" + java.lang.String.valueOf((object)userNickName), folderPath), customHeaders, customParams)
+			: base(config, new APIRequest.BuilderWithType(API_TYPE_BASE + java.lang.String.valueOf((object)userNickName), folderPath), customHeaders, customParams)
 		{
 		}
 
@@ -149,18 +148,16 @@ namespace com.calvolio.api.resource
 		{
 			if (userNickName == null)
 			{
-				string @string = "FolderResource requires non-null user nickName!";
-				throw new java.lang.IllegalArgumentException(@string);
+				throw new java.lang.IllegalArgumentException("FolderResource requires non-null user nickName!");
 			}
 			if (parentFolder == null)
 			{
-				string string2 = "FolderResource under parent requires non-null parent Folder!";
-				throw new java.lang.IllegalArgumentException(string2);
+				throw new java.lang.IllegalArgumentException("FolderResource under parent requires non-null parent Folder!");
 			}
-			@set("Name", newFolderName);
+			set(NAME, newFolderName);
 			java.util.HashMap hashMap = new java.util.HashMap();
-			((java.util.Map)hashMap).put((object)NEW_RESOURCE_USER_NICKNAME_KEY, (object)userNickName);
-			((java.util.Map)hashMap).put((object)NEW_RESOURCE_FOLDER_PATH_KEY, parentFolder.@get("UrlPath"));
+			hashMap.put(NEW_RESOURCE_USER_NICKNAME_KEY, userNickName);
+			hashMap.put(NEW_RESOURCE_FOLDER_PATH_KEY, parentFolder.get(URL_PATH));
 			setPOSTUri(config, hashMap);
 		}
 

@@ -40,12 +40,12 @@ namespace com.calvolio.api.resource
 			if (fileName != null)
 			{
 				mImageFileName = fileName;
-				((global::java.util.Map) newResourceParams).put((global::System.Object) NEW_RESOURCE_FILE_NAME_KEY, (global::System.Object) fileName);
+				newResourceParams.put(NEW_RESOURCE_FILE_NAME_KEY, fileName);
 			}
 			setPOSTUri(config, newResourceParams);
 		}
 		
-		public ImageResource(global::com.calvolio.api.Config config, global::System.String imageKey, global::java.util.Map customHeaders, global::java.util.List customParams) : base(config, (global::com.calvolio.api.APIRequest.Builder) new global::com.calvolio.api.APIRequest.BuilderWithType("image", imageKey), customHeaders, customParams)
+		public ImageResource(global::com.calvolio.api.Config config, global::System.String imageKey, global::java.util.Map customHeaders, global::java.util.List customParams) : base(config, new global::com.calvolio.api.APIRequest.BuilderWithType(API_TYPE, imageKey), customHeaders, customParams)
 		{
 			mImageFileToUpload = null;
 			mUploadStreamObserver = null;
@@ -77,7 +77,7 @@ namespace com.calvolio.api.resource
 			if (imageFile != null && imageFile.exists() && mImageFileName == null)
 			{
 				mImageFileName = imageFile.getName();
-				if (global::java.lang.String.instancehelper_equals(mImageFileName, (global::System.Object) ""))
+				if (global::java.lang.String.instancehelper_equals(mImageFileName, ""))
 				{
 					mImageFileName = null;
 				}
@@ -92,7 +92,7 @@ namespace com.calvolio.api.resource
 		
 		public virtual bool save(global::java.io.File imageFile, global::com.calvolio.api.callbacks.UploadStreamObserver uploadObserver)
 		{
-			return save(imageFile, uploadObserver, (global::java.util.Map) null, (global::java.util.List) null);
+			return save(imageFile, uploadObserver, null, null);
 		}
 		
 		public virtual bool save(global::java.io.File imageFile, global::com.calvolio.api.callbacks.UploadStreamObserver uploadObserver, global::java.util.Map customHeaders, global::java.util.List customParams)
@@ -229,11 +229,11 @@ namespace com.calvolio.api.resource
 			// which is 1000, so it is seconds converted to milliseconds whatever the check
 			// interval is set to; e.g. 30 gives 30000 ms. WAIT_FOR_PROCESSING_TO_COMPLETE means no
 			// cap, and both milliseconds and deadline become Long.MAX_VALUE.
-			long milliseconds = ((mMaxWaitSecondsForProcessingToComplete != WAIT_FOR_PROCESSING_TO_COMPLETE) ? ((long) mMaxWaitSecondsForProcessingToComplete * DEFAULT_MS_WAIT_BETWEEN_PROCESSING_CHECKS) : (9223372036854775807L));
+			long milliseconds = ((mMaxWaitSecondsForProcessingToComplete != WAIT_FOR_PROCESSING_TO_COMPLETE) ? ((long) mMaxWaitSecondsForProcessingToComplete * DEFAULT_MS_WAIT_BETWEEN_PROCESSING_CHECKS) : (long.MaxValue));
 			// With no cap the deadline is Long.MAX_VALUE so adding the current time cannot
 			// overflow; a zero or negative cap makes keepPolling false, so the resource is still
 			// fetched once.
-			long deadline = ((mMaxWaitSecondsForProcessingToComplete != WAIT_FOR_PROCESSING_TO_COMPLETE) ? (global::java.lang.System.currentTimeMillis() + milliseconds) : (9223372036854775807L));
+			long deadline = ((mMaxWaitSecondsForProcessingToComplete != WAIT_FOR_PROCESSING_TO_COMPLETE) ? (global::java.lang.System.currentTimeMillis() + milliseconds) : (long.MaxValue));
 			bool keepPolling = milliseconds > 0;
 			global::com.calvolio.api.Logging.logMessage(com.calvolio.api.Logging.ROOT, "ImageResource", "updatePostSave()", com.calvolio.api.Logging.INFO, "Reloading base resource by Uri {0}", new string[1] { mUri.uriString() });
 			do
@@ -297,7 +297,7 @@ namespace com.calvolio.api.resource
 				}
 				catch (global::java.io.IOException ex)
 				{
-					global::com.calvolio.api.Logging.logMessage(global::com.calvolio.api.Logging.NET, "ImageResource", "getUploadContentType()", global::com.calvolio.api.Logging.ERROR, "Couldn't read file entity to get content type", (global::System.Exception) ex);
+					global::com.calvolio.api.Logging.logMessage(global::com.calvolio.api.Logging.NET, "ImageResource", "getUploadContentType()", global::com.calvolio.api.Logging.ERROR, "Couldn't read file entity to get content type", ex);
 				}
 				finally
 				{
@@ -316,7 +316,7 @@ namespace com.calvolio.api.resource
 			return null;
 		}
 		
-		public ImageResource(global::com.calvolio.api.Config config, global::System.String imageKey) : this(config, imageKey, (global::java.util.Map)null, (global::java.util.List)null)
+		public ImageResource(global::com.calvolio.api.Config config, global::System.String imageKey) : this(config, imageKey, null, null)
 		{
 		}
 		
@@ -334,7 +334,7 @@ namespace com.calvolio.api.resource
 			// returned; otherwise the base defaults apply.
 			if (isNew() && mImageFileToUpload != null)
 			{
-				return (global::java.util.List)new global::java.util.ArrayList();
+				return new global::java.util.ArrayList();
 			}
 			return base.getDefaultParameters();
 		}
@@ -351,7 +351,7 @@ namespace com.calvolio.api.resource
 		
 		public virtual void setImageFile(global::java.io.File imageFile)
 		{
-			this.setImageFile(imageFile, (global::com.calvolio.api.callbacks.UploadStreamObserver) null);
+			this.setImageFile(imageFile, null);
 		}
 		
 		public virtual bool save(global::java.io.File imageFile)
@@ -500,7 +500,7 @@ namespace com.calvolio.api.resource
 			HEADER_CONTENT_FIELDS = new global::java.util.HashMap();
 			global::System.String[] headerFields = new string[8]
 			{
-				ALTITUDE, CAPTION, HIDDEN, KEYWORDS, LATITUDE, LONGITUDE, "Title", ALBUM_URI_KEY
+				ALTITUDE, CAPTION, HIDDEN, KEYWORDS, LATITUDE, LONGITUDE, TITLE, ALBUM_URI_KEY
 			};
 			for (int i = 0; i < headerFields.Length; i++)
 			{
@@ -510,7 +510,7 @@ namespace com.calvolio.api.resource
 			ENCODABLE_CONTENT_FIELDS = new global::java.util.ArrayList();
 			// Only the free-text fields are encoded; numeric and boolean fields are sent as their
 			// plain string values.
-			global::System.String[] encodableFields = new string[3] { CAPTION, KEYWORDS, "Title" };
+			global::System.String[] encodableFields = new string[3] { CAPTION, KEYWORDS, TITLE };
 			for (int i = 0; i < encodableFields.Length; i++)
 			{
 				ENCODABLE_CONTENT_FIELDS.add(encodableFields[i]);

@@ -41,14 +41,13 @@ namespace com.calvolio.api.resource
 		{
 			if (userNickName == null)
 			{
-				string s = "PageResource requires non-null user nickName!";
-				throw new java.lang.IllegalArgumentException(s);
+				throw new java.lang.IllegalArgumentException("PageResource requires non-null user nickName!");
 			}
 			HashMap hashMap = new HashMap();
-			((Map)hashMap).put(NEW_RESOURCE_USER_NICKNAME_KEY, userNickName);
+			hashMap.put(NEW_RESOURCE_USER_NICKNAME_KEY, userNickName);
 			if (folderPath != null)
 			{
-				((Map)hashMap).put(NEW_RESOURCE_FOLDER_PATH_KEY, folderPath);
+				hashMap.put(NEW_RESOURCE_FOLDER_PATH_KEY, folderPath);
 			}
 			setPOSTUri(config, hashMap);
 		}
@@ -74,23 +73,23 @@ namespace com.calvolio.api.resource
 		// must stay in step with readObject.
 		[Throws(new string[] { "java.io.IOException" })]
 		[LineNumberTable(new byte[] { 32, 105 })]
-		private void writeObject(ObjectOutputStream b)
+		private void writeObject(ObjectOutputStream stream)
 		{
-			resourceWriteObject(b);
+			resourceWriteObject(stream);
 		}
 
 		[Throws(new string[] { "java.io.IOException", "java.lang.ClassNotFoundException" })]
 		[LineNumberTable(new byte[] { 35, 105 })]
-		private void readObject(ObjectInputStream b)
+		private void readObject(ObjectInputStream stream)
 		{
-			resourceReadObject(b);
+			resourceReadObject(stream);
 		}
 
 		[HideFromJava]
-		public static implicit operator Serializable(PageResource b)
+		public static implicit operator Serializable(PageResource resource)
 		{
 			Serializable result;
-			result.__n419d09ce27d40ccf8a2fb2a7 = b;
+			result.__ref = resource;
 			return result;
 		}
 	}

@@ -154,17 +154,12 @@ namespace com.calvolio.api.resource
 			[LineNumberTable(new byte[] { 4, 115, 110, 2, 230, 69, 109, 154 })]
 			public static Resource.Type typeForName(string name)
 			{
-				Resource.Type[] array = values();
-				int i = 0;
-				int num = array.Length;
-				while (i < num)
+				foreach (Resource.Type type in values())
 				{
-					Resource.Type type = array[i];
 					if (type.getLocatorName().Equals(name))
 					{
 						return type;
 					}
-					i++;
 				}
 				if (name.EndsWith(SEARCH_RESULT_SUFFIX, StringComparison.Ordinal))
 				{
@@ -293,19 +288,19 @@ namespace com.calvolio.api.resource
 
 		string getLocatorName();
 
-		string get(string str);
+		string get(string key);
 
-		java.lang.Boolean getBoolean(string str);
+		java.lang.Boolean getBoolean(string key);
 
-		java.lang.Boolean getBoolean(string str, java.lang.Boolean b);
+		java.lang.Boolean getBoolean(string key, java.lang.Boolean defaultValue);
 
-		Date getDate(string str);
+		Date getDate(string key);
 
-		java.lang.Double getDecimal(string str);
+		java.lang.Double getDecimal(string key);
 
-		java.lang.Long getInt(string str);
+		java.lang.Long getInt(string key);
 
-		string[] getArray(string str);
+		string[] getArray(string key);
 
 		APIUri getUri();
 
@@ -314,28 +309,28 @@ namespace com.calvolio.api.resource
 		List getUriNames();
 
 		[Throws(new string[] { "com.calvolio.api.exceptions.APIException" })]
-		APIUri getUriByName(string str);
+		APIUri getUriByName(string name);
 
 		[Signature("(Ljava/util/Map<Ljava/lang/String;Ljava/lang/Object;>;)Z")]
-		bool setAll(Map m);
+		bool setAll(Map values);
 
-		bool set(string str1, string str2);
+		bool set(string key, string value);
 
-		bool setBoolean(string str, java.lang.Boolean b);
+		bool setBoolean(string key, java.lang.Boolean value);
 
-		bool setDate(string str, Date d);
+		bool setDate(string key, Date value);
 
-		bool setInt(string str, java.lang.Integer i);
+		bool setInt(string key, java.lang.Integer value);
 
-		bool setInt(string str, java.lang.Long l);
+		bool setInt(string key, java.lang.Long value);
 
-		bool setDecimal(string str, java.lang.Double d);
+		bool setDecimal(string key, java.lang.Double value);
 
-		bool setDecimal(string str1, string str2);
+		bool setDecimal(string key, string value);
 
-		bool setStringArray(string str, string[] strarr);
+		bool setStringArray(string key, string[] values);
 
-		bool has(string str);
+		bool has(string key);
 
 		bool isNew();
 
@@ -355,7 +350,7 @@ namespace com.calvolio.api.resource
 
 		[Throws(new string[] { "com.calvolio.api.exceptions.APIException" })]
 		[Signature("(Ljava/util/Map<Ljava/lang/String;Ljava/lang/String;>;Ljava/util/List<Lcom/calvolio/api/APIRequestParam;>;)Z")]
-		bool save(Map m, List l);
+		bool save(Map customHeaders, List customParams);
 
 		[Throws(new string[] { "com.calvolio.api.exceptions.APIException" })]
 		bool delete();

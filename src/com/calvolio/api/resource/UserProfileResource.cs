@@ -24,7 +24,7 @@ namespace com.calvolio.api.resource
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void jl()
+		public static void __clinit()
 		{
 		}
 
@@ -43,7 +43,7 @@ namespace com.calvolio.api.resource
 		[Signature("(Lcom/calvolio/api/Config;Ljava/lang/String;Ljava/util/Map<Ljava/lang/String;Ljava/lang/String;>;Ljava/util/List<Lcom/calvolio/api/APIRequestParam;>;)V")]
 		[LineNumberTable(new byte[] { 159, 189, 124 })]
 		public UserProfileResource(Config config, string userNickName, java.util.Map customHeaders, java.util.List customParams)
-			: base(config, (APIRequest.Builder)new APIRequest.BuilderWithType("user", userNickName, "profile"), customHeaders, customParams)
+			: base(config, new APIRequest.BuilderWithType(API_TYPE, userNickName, API_ACTION), customHeaders, customParams)
 		{
 		}
 
@@ -66,25 +66,25 @@ namespace com.calvolio.api.resource
 		[Throws(new string[] { "com.calvolio.api.exceptions.APIException" })]
 		[LineNumberTable(new byte[] { 159, 185, 108 })]
 		public UserProfileResource(Config config, string userNickName)
-			: this(config, userNickName, (java.util.Map)null, (java.util.List)null)
+			: this(config, userNickName, null, null)
 		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new string[] { "java.io.IOException" })]
 		[LineNumberTable(new byte[] { 7, 105 })]
-		private void writeObject(java.io.ObjectOutputStream b)
+		private void writeObject(java.io.ObjectOutputStream stream)
 		{
-			((APIResource)this).resourceWriteObject(b);
+			resourceWriteObject(stream);
 		}
 
 		// Must stay symmetric with writeObject, which delegates to the base class.
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new string[] { "java.io.IOException", "java.lang.ClassNotFoundException" })]
 		[LineNumberTable(new byte[] { 10, 105 })]
-		private void readObject(java.io.ObjectInputStream b)
+		private void readObject(java.io.ObjectInputStream stream)
 		{
-			((APIResource)this).resourceReadObject(b);
+			resourceReadObject(stream);
 		}
 	}
 }

@@ -35,7 +35,7 @@ namespace com.calvolio.api.resource
 		[Throws(new string[] { "com.calvolio.api.exceptions.APIException" })]
 		[Signature("(Lcom/calvolio/api/Config;Ljava/lang/String;Ljava/util/Map<Ljava/lang/String;Ljava/lang/String;>;Ljava/util/List<Lcom/calvolio/api/APIRequestParam;>;)V")]
 		[LineNumberTable(new byte[] { 159, 190, 119 })]
-		public UserResource(Config config, string userNickName, Map customHeaders, List customParams) : base(config, new APIRequest.BuilderWithType("user", userNickName), customHeaders, customParams)
+		public UserResource(Config config, string userNickName, Map customHeaders, List customParams) : base(config, new APIRequest.BuilderWithType(API_TYPE, userNickName), customHeaders, customParams)
 		{
 		}
 
@@ -66,24 +66,24 @@ namespace com.calvolio.api.resource
 		// must stay in step with readObject.
 		[Throws(new string[] { "java.io.IOException" })]
 		[LineNumberTable(new byte[] { 13, 105 })]
-		private void writeObject(ObjectOutputStream b)
+		private void writeObject(ObjectOutputStream stream)
 		{
-			resourceWriteObject(b);
+			resourceWriteObject(stream);
 		}
 
 		[Throws(new string[] { "java.io.IOException", "java.lang.ClassNotFoundException" })]
 		[LineNumberTable(new byte[] { 16, 105 })]
-		private void readObject(ObjectInputStream b)
+		private void readObject(ObjectInputStream stream)
 		{
-			resourceReadObject(b);
+			resourceReadObject(stream);
 		}
 
 		// Lets an instance be passed where the IKVM Serializable type is expected.
 		[HideFromJava]
-		public static implicit operator Serializable(UserResource b)
+		public static implicit operator Serializable(UserResource resource)
 		{
 			Serializable result;
-			result.__n419d09ce27d40ccf8a2fb2a7 = b;
+			result.__ref = resource;
 			return result;
 		}
 	}
