@@ -82,7 +82,7 @@ namespace com.calvolio.api
 			// V2 is the only APIVersion, so every request is a v2 request.
 			public virtual APIRequest build()
 			{
-				SMAPIv2Request.gp();
+				SMAPIv2Request.__clinit();
 				return new SMAPIv2Request(this);
 			}
 		}
@@ -190,7 +190,7 @@ namespace com.calvolio.api
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void dm()
+		public static void __clinit()
 		{
 		}
 

@@ -129,7 +129,7 @@ namespace com.calvolio.api
 					requestParam = global::com.calvolio.api.APIRequestParam.namedRequestParamFromList(paramList, paramName);
 					if (requestParam != null)
 					{
-						paramList.remove((object)requestParam);
+						paramList.remove(requestParam);
 					}
 				}
 				while (requestParam != null);
@@ -154,8 +154,7 @@ namespace com.calvolio.api
 
 		public virtual void setAlwaysQueryParam(bool forceAsQueryParam)
 		{
-			int mForceAsQueryParam = forceAsQueryParam ? 1 : 0;
-			this.mForceAsQueryParam = (mForceAsQueryParam != 0);
+			this.mForceAsQueryParam = forceAsQueryParam;
 		}
 
 		public virtual string getLoggableValue()
@@ -216,8 +215,7 @@ namespace com.calvolio.api
 		{
 			if (this.mValOrig == null)
 			{
-				string message = "Parameter value of this type cannot be returned unencoded.";
-				throw new global::java.lang.IllegalArgumentException(message);
+				throw new global::java.lang.IllegalArgumentException("Parameter value of this type cannot be returned unencoded.");
 			}
 			return this.mValOrig;
 		}
@@ -267,13 +265,11 @@ namespace com.calvolio.api
 			this.mAsQuotedQueryString = null;
 			if (name == null)
 			{
-				string message = "APIRequestParam can't have null parameter name";
-				throw new global::java.lang.IllegalArgumentException(message);
+				throw new global::java.lang.IllegalArgumentException("APIRequestParam can't have null parameter name");
 			}
 			if (value == null)
 			{
-				string message2 = "APIRequestParam can't have null parameter value-- use empty string instead";
-				throw new global::java.lang.IllegalArgumentException(message2);
+				throw new global::java.lang.IllegalArgumentException("APIRequestParam can't have null parameter value-- use empty string instead");
 			}
 			this.mName = name;
 			this.mVal = value;

@@ -72,19 +72,19 @@ namespace com.calvolio.api.exceptions
         public APIResourceSaveException(APIResponse response) : base(null, null)
         {
             // Defaults for the null-response case: no code, not retryable, specific cause.
-            mErrorCode = -1;
+            mErrorCode = ERROR_CODE_NONE;
             mRetryable = false;
             mNonSpecificCause = false;
             if (response != null)
             {
                 setResponseBody(response.getBodyString());
-                int num = response.getStatus();
+                int errorCode = response.getStatus();
                 string responseErrorMessage;
                 if (response.isImageUploadResponse())
                 {
                     // The upload result code replaces the HTTP status, so retry rules apply to the
                     // upload code as well.
-                    num = response.getImageUploadResponseCode();
+                    errorCode = response.getImageUploadResponseCode();
                     responseErrorMessage = response.getImageUploadResponseMessage();
                 }
                 else
@@ -92,28 +92,28 @@ namespace com.calvolio.api.exceptions
                     responseErrorMessage = DEFAULT_FAILURE_MESSAGE;
                     mNonSpecificCause = true;
                 }
-                setErrorCodeAndMessage(num, responseErrorMessage);
+                setErrorCodeAndMessage(errorCode, responseErrorMessage);
                 // Retryability comes only from the code picked above; the caller can override it
                 // later through setRetryable.
-                setRetryable(APIResourceSaveException.isRetryableByErrorCode(num));
-                string text;
+                setRetryable(APIResourceSaveException.isRetryableByErrorCode(errorCode));
+                string responseText;
                 // A missing "Response" block only changes the log text; it never stops
                 // construction.
                 try
                 {
                     org.json.JSONObject responseJSON = response.getResponseJSON();
-                    text = responseJSON.toString();
+                    responseText = responseJSON.toString();
                 }
                 catch (JSONException)
                 {
-                    text = "(no \"Response\" block in JSON response data)";
+                    responseText = "(no \"Response\" block in JSON response data)";
                 }
                 // The log uses the HTTP status even when the stored error code came from the
                 // upload result.
                 Logging.logMessage(Logging.ROOT, "APIResourceSaveException", "", Logging.DEBUG, "Creating APIResourceSaveException with Response ({0}):\n{1}", new string[]
 				{
 					String.valueOf(response.getStatus()),
-					text
+					responseText
 				});
                 response.dumpResponseHeadersToLog(Logging.TRACE);
                 return;
@@ -142,16 +142,16 @@ namespace com.calvolio.api.exceptions
         [MethodImpl(MethodImplOptions.NoInlining)]
         public APIResourceSaveException(Exception cause) : base(null, cause)
         {
-            mErrorCode = -1;
+            mErrorCode = ERROR_CODE_NONE;
             mRetryable = false;
             mNonSpecificCause = false;
             // A null cause is replaced by a placeholder so the message is never null from this
             // path.
-            string text = (cause != null) ? cause.getLocalizedMessage() : "(null exception)";
-            setResponseErrorMessage(text);
+            string causeMessage = (cause != null) ? cause.getLocalizedMessage() : "(null exception)";
+            setResponseErrorMessage(causeMessage);
             Logging.logMessage(Logging.ROOT, "APIResourceSaveException", "", Logging.DEBUG, "Creating APIResourceSaveException with Exception ({0})", new string[]
 			{
-				text
+				causeMessage
 			});
         }
 
@@ -174,7 +174,6 @@ namespace com.calvolio.api.exceptions
         /// </summary>
         private static bool isRetryableByErrorCode(int code)
         {
-            bool result;
             switch (code)
             {
                 case 60:
@@ -186,17 +185,14 @@ namespace com.calvolio.api.exceptions
                 case 500:
                 case 503:
                 case 504:
-                    result = true;
-                    return result;
+                    return true;
             }
-            result = false;
-            return result;
+            return false;
         }
 
         public virtual void setRetryable(bool retryable)
         {
-            int flag = (retryable ? 1 : 0);
-            this.mRetryable = (flag != 0);
+            this.mRetryable = retryable;
         }
 
         public virtual void setResponseErrorMessage(string message)

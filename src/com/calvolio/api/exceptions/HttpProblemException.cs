@@ -12,7 +12,7 @@ namespace com.calvolio.api.exceptions
     {
         public const int UNKNOWN_RESPONSE_STATUS = -1;
 
-        private int responseStatus = -1;
+        private int responseStatus = UNKNOWN_RESPONSE_STATUS;
 
         [LineNumberTable(new byte[]
 		{
@@ -26,9 +26,8 @@ namespace com.calvolio.api.exceptions
         [MethodImpl(MethodImplOptions.NoInlining)]
         public HttpProblemException(string message, int status) : base(message)
         {
-            responseStatus = -1;
-            // The caller's status always replaces the -1 default, so -1 is stored only when the
-            // caller passes it.
+            // The caller's status always replaces the UNKNOWN_RESPONSE_STATUS default, so -1 is
+            // stored only when the caller passes it.
             this.responseStatus = status;
         }
 
@@ -45,7 +44,6 @@ namespace com.calvolio.api.exceptions
         [MethodImpl(MethodImplOptions.NoInlining)]
         public HttpProblemException(string message, int status, Exception e) : base(message, e)
         {
-            responseStatus = -1;
             this.responseStatus = status;
         }
     }

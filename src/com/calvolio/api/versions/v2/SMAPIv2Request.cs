@@ -20,7 +20,7 @@ namespace com.calvolio.api.versions.v2
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        public static void gp()
+        public static new void __clinit()
         {
         }
 
@@ -49,7 +49,7 @@ namespace com.calvolio.api.versions.v2
         [HideFromJava]
         static SMAPIv2Request()
         {
-            APIRequest.dm();
+            APIRequest.__clinit();
         }
     }
 }
