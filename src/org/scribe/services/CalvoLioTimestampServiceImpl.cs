@@ -27,7 +27,7 @@ namespace org.scribe.services
 		{
 			// The offset is compared against the stored offset rather than against zero, so only a
 			// change of more than 60 seconds counts as significant.
-			return java.lang.Math.abs(sServerOffset - offsetSeconds) > 60L;
+			return java.lang.Math.abs(sServerOffset - offsetSeconds) > SIGNIFICANT_DIFFERENCE_SECONDS;
 		}
 		
 		[LineNumberTable(new byte[] { 159, 185, 127, 3, 38, 133, 108 })]

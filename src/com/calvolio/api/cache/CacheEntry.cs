@@ -31,15 +31,15 @@ namespace com.calvolio.api.cache
 			107, 103
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public CacheEntry(Cacheable c) : base()
+		public CacheEntry(Cacheable cacheable) : base()
 		{
 			// Null items are rejected, so the stored item is never null.
-			if (c == null)
+			if (cacheable == null)
 			{
 				throw new IllegalArgumentException("Error: CacheEntry requires non-null cacheable item.");
 			}
 			this.mAddedMillis = java.lang.System.currentTimeMillis();
-			this.mCacheEntity = c;
+			this.mCacheEntity = cacheable;
 		}
 
 		[LineNumberTable(new byte[]

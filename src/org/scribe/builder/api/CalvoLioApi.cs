@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using com.calvolio.api;
+using com.calvolio.api.resource;
 using com.calvolio.api.util;
 using ikvm.@internal;
 using IKVM.Attributes;
@@ -245,16 +246,16 @@ namespace org.scribe.builder.api
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal static string defaultResourcePOSTUriString(string versionPathPrefix, string resourceLocatorName, Map replacements)
         {
-            Map repObj = replacements;
+            Map replacementMap = replacements;
             // A null map is treated as empty, so the keyed branches then fail in checkRequiredKeys
             // with the missing-key message instead of a null dereference.
-            if (repObj == null)
+            if (replacementMap == null)
             {
-                repObj = new HashMap();
+                replacementMap = new HashMap();
             }
 
-            string userNickName = ((string)((Map)repObj).get((object)API_POST_URI_KEY_USERNICKNAME));
-            string folderPath = ((string)((Map)repObj).get((object)API_POST_URI_KEY_FOLDERPATH));
+            string userNickName = (string)replacementMap.get(API_POST_URI_KEY_USERNICKNAME);
+            string folderPath = (string)replacementMap.get(API_POST_URI_KEY_FOLDERPATH);
             StringBuilder sb = new StringBuilder(versionPathPrefix);
             // The separator is added only when the prefix lacks a trailing slash, so prefixes with
             // and without one give the same result.
@@ -265,27 +266,27 @@ namespace org.scribe.builder.api
 
             // Resource names are matched case-sensitively; "album" falls through to the final
             // branch and returns null.
-            if (java.lang.String.instancehelper_equals("Album", resourceLocatorName))
+            if (java.lang.String.instancehelper_equals(Resource.ALBUM_LOCATOR, resourceLocatorName))
             {
                 // Album, folder and page paths need the nickname; the folder path stays optional
                 // and is read before this check, which is harmless since a missing nickname throws
                 // here.
-                checkRequiredKeys((Map)repObj, API_POST_URI_KEY_USERNICKNAME);
+                checkRequiredKeys(replacementMap, API_POST_URI_KEY_USERNICKNAME);
                 sb.append(defaultUserFolderPathWithAction(userNickName, folderPath, "albums"));
                 return sb.toString();
-            } else if (java.lang.String.instancehelper_equals("Folder", resourceLocatorName))
+            } else if (java.lang.String.instancehelper_equals(Resource.FOLDER_LOCATOR, resourceLocatorName))
             {
-                checkRequiredKeys((Map)repObj, API_POST_URI_KEY_USERNICKNAME);
+                checkRequiredKeys(replacementMap, API_POST_URI_KEY_USERNICKNAME);
                 sb.append(defaultUserFolderPathWithAction(userNickName, folderPath, "folders"));
                 return sb.toString();
-            } else if (java.lang.String.instancehelper_equals("Page", resourceLocatorName))
+            } else if (java.lang.String.instancehelper_equals(Resource.PAGE_LOCATOR, resourceLocatorName))
             {
-                checkRequiredKeys((Map)repObj, API_POST_URI_KEY_USERNICKNAME);
+                checkRequiredKeys(replacementMap, API_POST_URI_KEY_USERNICKNAME);
                 sb.append(defaultUserFolderPathWithAction(userNickName, folderPath, "pages"));
                 return sb.toString();
             } else
             {
-                if (java.lang.String.instancehelper_equals("Image", resourceLocatorName))
+                if (java.lang.String.instancehelper_equals(Resource.IMAGE_LOCATOR, resourceLocatorName))
                 {
                     // Image uploads ignore the version prefix and replacements and return the
                     // shared upload address as is, which may be an absolute URL rather than a
@@ -310,11 +311,8 @@ namespace org.scribe.builder.api
             // Collects every missing key before throwing, so one exception names all of them,
             // separated by ", ". A key present with a null value counts as missing.
             StringBuilder missedKeys = null;
-            string[] array = keys;
-            int length = array.Length;
-            for (int i = 0; i < length; i++)
+            foreach (string key in keys)
             {
-                string key = array[i];
                 if (replacements.get(key) == null)
                 {
                     if (missedKeys == null)
@@ -577,19 +575,19 @@ namespace org.scribe.builder.api
         [Modifiers(Modifiers.Protected)]
         protected internal virtual string getRequestTokenRelativeUrl()
         {
-                return "/services/oauth/getRequestToken.mg";
+                return REQUEST_TOKEN_RELATIVE_URL;
         }
 
         [Modifiers(Modifiers.Protected)]
         protected internal virtual string getAccessTokenRelativeUrl()
         {
-                return "/services/oauth/getAccessToken.mg";
+                return ACCESS_TOKEN_RELATIVE_URL;
         }
 
         [Modifiers(Modifiers.Protected)]
         protected internal virtual string getAuthorizationRelativeUrl()
         {
-                return "/services/oauth/authorize.mg?oauth_token=%s%s%s";
+                return AUTHORIZATION_RELATIVE_URL;
         }
 
         [Modifiers(Modifiers.Public | Modifiers.Final | Modifiers.Super | Modifiers.Enum)]
@@ -672,10 +670,9 @@ namespace org.scribe.builder.api
                 106,
                 103
             })]
-            private AccessLevel(string text, int ordinal, string queryStringArg) : base(text, ordinal)
+            private AccessLevel(string name, int ordinal, string queryStringArg) : base(name, ordinal)
             {
                 mName = queryStringArg;
-                System.GC.KeepAlive(this);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -805,10 +802,9 @@ namespace org.scribe.builder.api
             {
                 52, 106, 103
             })]
-            private Permissions(string text, int ordinal, string queryStringArg) : base(text, ordinal)
+            private Permissions(string name, int ordinal, string queryStringArg) : base(name, ordinal)
             {
                 mName = queryStringArg;
-                System.GC.KeepAlive(this);
             }
 
             [LineNumberTable(96)]
