@@ -10,7 +10,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// The jobs that need no service, and the rules they rest on.
+// What the library does without a service, and the rules it rests on.
 public class LibraryTests
 {
 	[Fact]

@@ -517,9 +517,6 @@ namespace com.calvolio.api.endpoints {
 		[global::IKVM.Attributes.LineNumberTable(14)]
 		private EndpointNames(string name, int ordinal)
 			: base(name, ordinal) {
-			// Keeps a reference to the new constant live until this point of the constructor; it
-			// does not change the name or ordinal stored by the base call.
-			global::System.GC.KeepAlive(this);
 		}
 		
 		/// <summary>
