@@ -288,7 +288,7 @@ namespace com.calvolio.api
 
 		private static string sLogDateFormatString;
 
-		private static Handler mValidationHandler;
+		private static Handler sValidationHandler;
 
 		private static java.util.Map sLoggerMap;
 
@@ -320,7 +320,7 @@ namespace com.calvolio.api
 			sLastInitialLoggingLevel = Level.ALL;
 			sDontOverrideFormatter = false;
 			sLogDateFormatString = null;
-			mValidationHandler = null;
+			sValidationHandler = null;
 			sLoggerMap = new java.util.HashMap();
 			// This logger has level OFF and no parent handlers, so calls routed to it while
 			// disabled are dropped.
@@ -474,8 +474,8 @@ namespace com.calvolio.api
 				if (!isDisabled())
 				{
 					// With no validation handler set, the removal does nothing.
-					removeHandlerFromLogger(VALIDATION, mValidationHandler);
-					mValidationHandler = null;
+					removeHandlerFromLogger(VALIDATION, sValidationHandler);
+					sValidationHandler = null;
 				}
 			}
 		}
@@ -591,35 +591,35 @@ namespace com.calvolio.api
 					// the handlers' own levels.
 					enableLogging(Level.OFF);
 				}
-				if (mValidationHandler == null)
+				if (sValidationHandler == null)
 				{
-					mValidationHandler = new ValidationMessageHandler();
-					addHandlerToLogger(VALIDATION, mValidationHandler);
+					sValidationHandler = new ValidationMessageHandler();
+					addHandlerToLogger(VALIDATION, sValidationHandler);
 					setLevelForLogger(VALIDATION, WARN);
 				}
 				else
 				{
 					// Re-enabling keeps the handler but drops the messages collected so far.
-					mValidationHandler.flush();
+					sValidationHandler.flush();
 				}
 			}
 		}
 
 		public static string getValidationErrors()
 		{
-			if (mValidationHandler != null)
+			if (sValidationHandler != null)
 			{
 				// Only a ValidationMessageHandler is ever stored here, so the cast holds.
-				return ((ValidationMessageHandler)mValidationHandler).getMessages();
+				return ((ValidationMessageHandler)sValidationHandler).getMessages();
 			}
 			return null;
 		}
 
 		public static void clearValidationErrors()
 		{
-			if (mValidationHandler != null)
+			if (sValidationHandler != null)
 			{
-				((ValidationMessageHandler)mValidationHandler).flush();
+				((ValidationMessageHandler)sValidationHandler).flush();
 			}
 		}
 
