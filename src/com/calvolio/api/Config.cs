@@ -451,8 +451,8 @@ namespace com.calvolio.api
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual com.calvolio.api.Config setSignatureType(SignatureType type)
 		{
-			// Only QueryString clears the header flag. Any other type, including null, sets it back to
-			// true.
+			// Only QueryString clears the header flag. Any other type, including null, sets it back
+			// to true.
 			if (type == SignatureType.QueryString)
 			{
 				this.mOauthSignatureInAuthHeader = false;
@@ -556,8 +556,8 @@ namespace com.calvolio.api
 		{
 			if (this.mOAuthConfig == null)
 			{
-				// Built lazily with the "oob" callback and signature type QueryString, whatever the header
-				// flag is.
+				// Built lazily with the "oob" callback and signature type QueryString, whatever the
+				// header flag is.
 				this.mOAuthConfig = new OAuthConfig(this.mApiKey, this.mApiSecret, "oob", SignatureType.QueryString, null, null);
 			}
 			return this.mOAuthConfig;
